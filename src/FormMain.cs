@@ -297,12 +297,12 @@ namespace SelneVio
                         if (mapiJournal.Attachments.Count != 0)
                         {
                             this.dgvOthers.Rows.Add(new object[] {imageList1.Images[23], imageList1.Images[0],
-                                mapiJournal.Subject, mapiJournal.StartTime, mapiJournal.Duration.Minutes, "",info.EntryIdString});
+                                mapiJournal.Subject, mapiJournal.StartTime, mapiJournal.Duration.TotalMinutes, "",info.EntryIdString});
                         }
                         else
                         {
                             this.dgvOthers.Rows.Add(new object[] {imageList1.Images[23], null,
-                                mapiJournal.Subject, mapiJournal.StartTime, mapiJournal.Duration.Minutes, "", info.EntryIdString});
+                                mapiJournal.Subject, mapiJournal.StartTime, mapiJournal.Duration.TotalMinutes, "", info.EntryIdString});
                         }
                     }
                     catch

@@ -618,9 +618,9 @@ namespace SelneVio
                     {
                         // get all sub folders of the current Outlook file
                         Aspose.Email.Storage.Pst.FolderInfoCollection folderInfoColl = ostStorage.RootFolder.GetSubFolders();
-                        // In this export, paths containing /NON_IPM_SUBTREE are skipped when
-                        // skipFolder is clear, and every path is exported when it is set.
-                        if (!globalVarRM.skipFolder)
+                        // As in the PST export, paths containing /NON_IPM_SUBTREE are skipped
+                        // when skipFolder is set, and every path is exported when it is clear.
+                        if (globalVarRM.skipFolder)
                         {
                             if (!path.Contains("/NON_IPM_SUBTREE"))
                                 subsaveIntoEml(folderInfoColl, path, folderPath, ostStorage);
@@ -742,7 +742,7 @@ namespace SelneVio
                                     }
                                     // The counters advance even when the save above failed,
                                     // because that failure was swallowed.
-                                    globalVarRM.mailCount++; globalVarRM.totalMail++; totalMail++; 
+                                    globalVarRM.mailCount++; totalMail++; 
                                 }
                                 catch { }
                             }
@@ -822,9 +822,8 @@ namespace SelneVio
                                             {
 
                                             }
-                                            // Unlike the filtered branch, this one does not raise
-                                            // globalVarRM.totalMail, which already holds the
-                                            // folder's full ContentCount.
+                                            // As in the filtered branch, globalVarRM.totalMail
+                                            // is not raised: it already holds the folder's count.
                                             globalVarRM.mailCount++; totalMail++; msgCount++;
                                         }
                                         catch { }
@@ -928,8 +927,8 @@ namespace SelneVio
                         // get all sub folders of the current Outlook file
                         Aspose.Email.Storage.Pst.FolderInfoCollection folderInfoColl = ostStorage.RootFolder.GetSubFolders();
                         // The skipFolder test is the same as in the EML export. Paths under
-                        // /NON_IPM_SUBTREE are exported only when skipFolder is set.
-                        if (!globalVarRM.skipFolder)
+                        // /NON_IPM_SUBTREE are exported only when skipFolder is clear.
+                        if (globalVarRM.skipFolder)
                         {
                             if (!path.Contains("/NON_IPM_SUBTREE"))
                                 subsaveIntoMsg(folderInfoColl, path, folderPath, ostStorage);
@@ -1152,10 +1151,9 @@ namespace SelneVio
 
                                     }
                                    
-                                    // In the filtered branch globalVarRM.totalMail was set to the
-                                    // match count and is raised again for each item. The report
-                                    // uses this class's totalMail instead.
-                                    globalVarRM.mailCount++; globalVarRM.totalMail++; totalMail++;
+                                    // globalVarRM.totalMail already holds the match count. The
+                                    // report uses this class's totalMail instead.
+                                    globalVarRM.mailCount++; totalMail++;
                                 }
                                 catch { }
                             }
@@ -1349,7 +1347,7 @@ namespace SelneVio
                     {
                         // get all sub folders of the current Outlook file
                         Aspose.Email.Storage.Pst.FolderInfoCollection folderInfoColl = ostStorage.RootFolder.GetSubFolders();
-                        if (!globalVarRM.skipFolder)
+                        if (globalVarRM.skipFolder)
                         {
                             if (!path.Contains("/NON_IPM_SUBTREE"))
                                 subsaveIntoMbox(folderInfoColl, path, folderPath, ostStorage, tempPath);
@@ -1639,8 +1637,8 @@ namespace SelneVio
                             if (rootFolder.DisplayName == fileName)
                             {
                                 // As in the file exports, paths containing /NON_IPM_SUBTREE are
-                                // uploaded only when skipFolder is set.
-                                if (!globalVarRM.skipFolder)
+                                // uploaded only when skipFolder is clear.
+                                if (globalVarRM.skipFolder)
                                 {
                                     if (!path.Contains("/NON_IPM_SUBTREE"))
                                         subOfficeRestore(folderInfoColl, path, rootFolder, ostStorage);
@@ -1981,7 +1979,7 @@ namespace SelneVio
                         // get all sub folders of the current Outlook file
 
                         Aspose.Email.Storage.Pst.FolderInfoCollection folderInfoColl = ostStorage.RootFolder.GetSubFolders();
-                        if (!globalVarRM.skipFolder)
+                        if (globalVarRM.skipFolder)
                         {
                             if (!path.Contains("/NON_IPM_SUBTREE"))
                                 subsaveIntoVcf(folderInfoColl, path, folderPath, ostStorage);
@@ -2138,7 +2136,7 @@ namespace SelneVio
         public static void saveIntovCal()
         {
             // Exports appointment folders as one ICS file per item, with the same directory
-            // layout, report text and skipFolder handling as the vCard export.
+            // layout and skipFolder handling as the vCard export; the report counts appointments.
             Aspose.Email.License license = new Aspose.Email.License();
 
             license.SetLicense("Aspose.Email.lic");
@@ -2169,7 +2167,7 @@ namespace SelneVio
                     if (new FileInfo(reportFolder + "\\" + Application.ProductName + ".txt").Length != 0)
                     {
                         sw23.WriteLine("Total Folders :\t" + totalFolder);
-                        sw23.WriteLine("Total Contacts :\t" + totalMail);
+                        sw23.WriteLine("Total Appointments :\t" + totalMail);
                         sw23.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
 
                     }
@@ -2194,7 +2192,7 @@ namespace SelneVio
                         // get all sub folders of the current Outlook file
 
                         Aspose.Email.Storage.Pst.FolderInfoCollection folderInfoColl = ostStorage.RootFolder.GetSubFolders();
-                        if (!globalVarRM.skipFolder)
+                        if (globalVarRM.skipFolder)
                         {
                             if (!path.Contains("/NON_IPM_SUBTREE"))
                                 subsaveIntovCal(folderInfoColl, path, folderPath, ostStorage);
@@ -2210,7 +2208,7 @@ namespace SelneVio
             ostStorage.Dispose();
             StreamWriter sw = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
             sw.WriteLine("Total Folders :\t" + totalFolder);
-            sw.WriteLine("Total Contacts :\t" + totalMail);
+            sw.WriteLine("Total Appointments :\t" + totalMail);
             sw.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
             sw.Close();
             // destPath becomes the format subfolder holding the calendar tree.
