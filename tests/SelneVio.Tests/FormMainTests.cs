@@ -17,6 +17,8 @@ namespace SelneVio.Tests
         {
             alpha = Sample.Write(directory, "alpha.pst");
             beta = Sample.Write(directory, "beta.ost");
+            // The licence check that Load starts finds no server there.
+            globalVarRM.selectData = "http://localhost:9/select?query=";
             form.Show();
             form.openFiles(new[] { alpha, beta });
         }
