@@ -472,10 +472,11 @@ namespace SelneVio
         {
             if (fillFolderList())
             {
-                // FormExport opens with the PST panel.
+                // FormExport opens with the PST panel. It is shown modeless: it hides itself to
+                // show FormProgress, and under Mono a hidden modal dialog leaves this window disabled.
                 globalVarRM.outputFormat = "PST";
                 FormExport formExport = new FormExport();
-                formExport.ShowDialog();
+                formExport.Show(this);
             }
         }
 
@@ -484,7 +485,7 @@ namespace SelneVio
             if (fillFolderList())
             {
                 FormOfficeLogin formLogin = new FormOfficeLogin();
-                formLogin.ShowDialog();
+                formLogin.Show(this);
             }
         }
 

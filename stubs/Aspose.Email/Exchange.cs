@@ -27,20 +27,11 @@ namespace Aspose.Email.Clients.Exchange
         public string Uri { get; internal set; }
     }
 
-    public class ExchangeFolderInfoCollection : IEnumerable<ExchangeFolderInfo>
+    public class ExchangeFolderInfoCollection : ItemCollection<ExchangeFolderInfo>
     {
-        private readonly List<ExchangeFolderInfo> folders;
-
-        internal ExchangeFolderInfoCollection(List<ExchangeFolderInfo> folders)
+        internal ExchangeFolderInfoCollection(List<ExchangeFolderInfo> items) : base(items)
         {
-            this.folders = folders;
         }
-
-        public int Count => folders.Count;
-
-        public IEnumerator<ExchangeFolderInfo> GetEnumerator() => folders.GetEnumerator();
-
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }
 

@@ -166,20 +166,11 @@ namespace Aspose.Email.Mapi
         }
     }
 
-    public class MapiAttachmentCollection : IEnumerable<MapiAttachment>
+    public class MapiAttachmentCollection : ItemCollection<MapiAttachment>
     {
-        private readonly List<MapiAttachment> attachments;
-
-        internal MapiAttachmentCollection(List<MapiAttachment> attachments)
+        internal MapiAttachmentCollection(List<MapiAttachment> items) : base(items)
         {
-            this.attachments = attachments;
         }
-
-        public int Count => attachments.Count;
-
-        public IEnumerator<MapiAttachment> GetEnumerator() => attachments.GetEnumerator();
-
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class MapiContact : MapiMessageItemBase

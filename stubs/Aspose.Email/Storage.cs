@@ -285,36 +285,18 @@ namespace Aspose.Email.Storage.Pst
         public string EntryIdString { get; }
     }
 
-    public class FolderInfoCollection : IEnumerable<FolderInfo>
+    public class FolderInfoCollection : ItemCollection<FolderInfo>
     {
-        private readonly List<FolderInfo> folders;
-
-        internal FolderInfoCollection(List<FolderInfo> folders)
+        internal FolderInfoCollection(List<FolderInfo> items) : base(items)
         {
-            this.folders = folders;
         }
-
-        public int Count => folders.Count;
-
-        public IEnumerator<FolderInfo> GetEnumerator() => folders.GetEnumerator();
-
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class MessageInfoCollection : IEnumerable<MessageInfo>
+    public class MessageInfoCollection : ItemCollection<MessageInfo>
     {
-        private readonly List<MessageInfo> messages;
-
-        internal MessageInfoCollection(List<MessageInfo> messages)
+        internal MessageInfoCollection(List<MessageInfo> items) : base(items)
         {
-            this.messages = messages;
         }
-
-        public int Count => messages.Count;
-
-        public IEnumerator<MessageInfo> GetEnumerator() => messages.GetEnumerator();
-
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class PersonalStorageQueryBuilder
@@ -341,6 +323,26 @@ namespace Aspose.Email.Storage.Pst
         {
             BeforeDate = date;
         }
+    }
+}
+
+namespace Aspose.Email
+{
+    /// <summary>The collections of the stand-in: Count and enumeration.</summary>
+    public class ItemCollection<T> : IEnumerable<T>
+    {
+        private readonly List<T> items;
+
+        internal ItemCollection(List<T> items)
+        {
+            this.items = items;
+        }
+
+        public int Count => items.Count;
+
+        public IEnumerator<T> GetEnumerator() => items.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }
 

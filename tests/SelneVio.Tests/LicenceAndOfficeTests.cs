@@ -65,8 +65,8 @@ namespace SelneVio.Tests
                 Assert.True(logged(log));
             }
 
-            // With the server stopped the connection is refused.
-            runLicenceCheck(port);
+            // With no server listening the connection is refused.
+            runLicenceCheck(freePort());
             Assert.Equal("Demo", globalVarRM.licenseType);
         }
 
@@ -111,6 +111,7 @@ namespace SelneVio.Tests
             Assert.Contains("SUMMARY:Team meeting", File.ReadAllText(Path.Combine(mailbox, "alpha", "Calendar", "Team meeting.ics")));
             Assert.Contains("DUE:20240315T170000", File.ReadAllText(Path.Combine(mailbox, "alpha", "Tasks", "Write report.ics")));
             Assert.Contains("Total Folders :\t5", File.ReadAllText(Path.Combine(globalVarRM.destPath, "SelneVio.txt")));
+            Directory.Delete(globalVarRM.destPath, true);
         }
     }
 }
