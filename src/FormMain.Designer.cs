@@ -97,9 +97,9 @@ namespace SelneVio
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1280, 24);
             this.menuStrip1.TabIndex = 0;
-            this.menuStrip1.Name = "menuStrip1";
             // 
             // fileToolStripMenuItem
             // 
@@ -108,45 +108,45 @@ namespace SelneVio
             this.exportToolStripMenuItem,
             this.exportToOffice365ToolStripMenuItem,
             this.closeAllFilesToolStripMenuItem});
-            this.fileToolStripMenuItem.Text = "File";
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Text = "File";
             // 
             // openToolStripMenuItem
             // 
+            this.openToolStripMenuItem.Name = "openToolStripMenuItem";
             this.openToolStripMenuItem.Text = "Open OST / PST Files...";
             this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
-            this.openToolStripMenuItem.Name = "openToolStripMenuItem";
             // 
             // exportToolStripMenuItem
             // 
+            this.exportToolStripMenuItem.Name = "exportToolStripMenuItem";
             this.exportToolStripMenuItem.Text = "Export...";
             this.exportToolStripMenuItem.Click += new System.EventHandler(this.exportToolStripMenuItem_Click);
-            this.exportToolStripMenuItem.Name = "exportToolStripMenuItem";
             // 
             // exportToOffice365ToolStripMenuItem
             // 
+            this.exportToOffice365ToolStripMenuItem.Name = "exportToOffice365ToolStripMenuItem";
             this.exportToOffice365ToolStripMenuItem.Text = "Export to Office 365...";
             this.exportToOffice365ToolStripMenuItem.Click += new System.EventHandler(this.exportToOffice365ToolStripMenuItem_Click);
-            this.exportToOffice365ToolStripMenuItem.Name = "exportToOffice365ToolStripMenuItem";
             // 
             // closeAllFilesToolStripMenuItem
             // 
+            this.closeAllFilesToolStripMenuItem.Name = "closeAllFilesToolStripMenuItem";
             this.closeAllFilesToolStripMenuItem.Text = "Close All Files";
             this.closeAllFilesToolStripMenuItem.Click += new System.EventHandler(this.closeAllFilesToolStripMenuItem_Click);
-            this.closeAllFilesToolStripMenuItem.Name = "closeAllFilesToolStripMenuItem";
             // 
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.closeFilesToolStripMenuItem1});
-            this.contextMenuStrip1.Size = new System.Drawing.Size(130, 26);
             this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.contextMenuStrip1.Size = new System.Drawing.Size(130, 26);
             // 
             // closeFilesToolStripMenuItem1
             // 
+            this.closeFilesToolStripMenuItem1.Name = "closeFilesToolStripMenuItem1";
             this.closeFilesToolStripMenuItem1.Text = "Close Files";
             this.closeFilesToolStripMenuItem1.Click += new System.EventHandler(this.closeFilesToolStripMenuItem1_Click);
-            this.closeFilesToolStripMenuItem1.Name = "closeFilesToolStripMenuItem1";
             // 
             // treeList
             // 
@@ -156,11 +156,11 @@ namespace SelneVio
             this.treeList.ImageIndex = 1;
             this.treeList.ImageList = this.imageList1;
             this.treeList.Location = new System.Drawing.Point(0, 27);
+            this.treeList.Name = "treeList";
             this.treeList.SelectedImageIndex = 1;
             this.treeList.Size = new System.Drawing.Size(250, 480);
             this.treeList.TabIndex = 1;
             this.treeList.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeList_AfterSelect);
-            this.treeList.Name = "treeList";
             // 
             // btnFolder
             // 
@@ -169,12 +169,12 @@ namespace SelneVio
             this.btnFolder.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnFolder.Font = new System.Drawing.Font("Candara", 11.25F);
             this.btnFolder.Location = new System.Drawing.Point(0, 510);
+            this.btnFolder.Name = "btnFolder";
             this.btnFolder.Size = new System.Drawing.Size(250, 30);
             this.btnFolder.TabIndex = 2;
             this.btnFolder.Text = "Folders";
             this.btnFolder.UseVisualStyleBackColor = true;
             this.btnFolder.Click += new System.EventHandler(this.btnFolder_Click);
-            this.btnFolder.Name = "btnFolder";
             // 
             // btnMails
             // 
@@ -183,12 +183,12 @@ namespace SelneVio
             this.btnMails.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnMails.Font = new System.Drawing.Font("Candara", 11.25F);
             this.btnMails.Location = new System.Drawing.Point(0, 541);
+            this.btnMails.Name = "btnMails";
             this.btnMails.Size = new System.Drawing.Size(250, 30);
             this.btnMails.TabIndex = 3;
             this.btnMails.Text = "Mails";
             this.btnMails.UseVisualStyleBackColor = true;
             this.btnMails.Click += new System.EventHandler(this.btnMails_Click);
-            this.btnMails.Name = "btnMails";
             // 
             // btnContacts
             // 
@@ -197,12 +197,12 @@ namespace SelneVio
             this.btnContacts.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnContacts.Font = new System.Drawing.Font("Candara", 11.25F);
             this.btnContacts.Location = new System.Drawing.Point(0, 572);
+            this.btnContacts.Name = "btnContacts";
             this.btnContacts.Size = new System.Drawing.Size(250, 30);
             this.btnContacts.TabIndex = 4;
             this.btnContacts.Text = "Contacts";
             this.btnContacts.UseVisualStyleBackColor = true;
             this.btnContacts.Click += new System.EventHandler(this.btnContacts_Click);
-            this.btnContacts.Name = "btnContacts";
             // 
             // btnCalendars
             // 
@@ -211,12 +211,12 @@ namespace SelneVio
             this.btnCalendars.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnCalendars.Font = new System.Drawing.Font("Candara", 11.25F);
             this.btnCalendars.Location = new System.Drawing.Point(0, 603);
+            this.btnCalendars.Name = "btnCalendars";
             this.btnCalendars.Size = new System.Drawing.Size(250, 30);
             this.btnCalendars.TabIndex = 5;
             this.btnCalendars.Text = "Calendars";
             this.btnCalendars.UseVisualStyleBackColor = true;
             this.btnCalendars.Click += new System.EventHandler(this.btnCalendars_Click);
-            this.btnCalendars.Name = "btnCalendars";
             // 
             // btnTasks
             // 
@@ -225,6 +225,7 @@ namespace SelneVio
             this.btnTasks.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnTasks.Font = new System.Drawing.Font("Candara", 11.25F);
             this.btnTasks.Location = new System.Drawing.Point(0, 634);
+            this.btnTasks.Name = "btnTasks";
             this.btnTasks.Size = new System.Drawing.Size(250, 30);
             this.btnTasks.TabIndex = 6;
             this.btnTasks.Text = "Tasks";
@@ -232,7 +233,6 @@ namespace SelneVio
             this.btnTasks.Click += new System.EventHandler(this.btnTasks_Click);
             this.btnTasks.MouseEnter += new System.EventHandler(this.btnTasks_MouseEnter);
             this.btnTasks.MouseLeave += new System.EventHandler(this.btnTasks_MouseLeave);
-            this.btnTasks.Name = "btnTasks";
             // 
             // btnNotes
             // 
@@ -241,6 +241,7 @@ namespace SelneVio
             this.btnNotes.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnNotes.Font = new System.Drawing.Font("Candara", 11.25F);
             this.btnNotes.Location = new System.Drawing.Point(0, 665);
+            this.btnNotes.Name = "btnNotes";
             this.btnNotes.Size = new System.Drawing.Size(250, 30);
             this.btnNotes.TabIndex = 7;
             this.btnNotes.Text = "Notes";
@@ -248,7 +249,6 @@ namespace SelneVio
             this.btnNotes.Click += new System.EventHandler(this.btnNotes_Click);
             this.btnNotes.MouseEnter += new System.EventHandler(this.btnNotes_MouseEnter);
             this.btnNotes.MouseLeave += new System.EventHandler(this.btnNotes_MouseLeave);
-            this.btnNotes.Name = "btnNotes";
             // 
             // btnJournal
             // 
@@ -257,6 +257,7 @@ namespace SelneVio
             this.btnJournal.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnJournal.Font = new System.Drawing.Font("Candara", 11.25F);
             this.btnJournal.Location = new System.Drawing.Point(0, 696);
+            this.btnJournal.Name = "btnJournal";
             this.btnJournal.Size = new System.Drawing.Size(250, 30);
             this.btnJournal.TabIndex = 8;
             this.btnJournal.Text = "Journal";
@@ -264,7 +265,6 @@ namespace SelneVio
             this.btnJournal.Click += new System.EventHandler(this.btnJournal_Click);
             this.btnJournal.MouseEnter += new System.EventHandler(this.btnJournal_MouseEnter);
             this.btnJournal.MouseLeave += new System.EventHandler(this.btnJournal_MouseLeave);
-            this.btnJournal.Name = "btnJournal";
             // 
             // dgvMailDetails
             // 
@@ -284,6 +284,7 @@ namespace SelneVio
             this.colMailOther,
             this.colMailEntryId});
             this.dgvMailDetails.Location = new System.Drawing.Point(255, 27);
+            this.dgvMailDetails.Name = "dgvMailDetails";
             this.dgvMailDetails.MultiSelect = false;
             this.dgvMailDetails.ReadOnly = true;
             this.dgvMailDetails.RowHeadersVisible = false;
@@ -291,7 +292,6 @@ namespace SelneVio
             this.dgvMailDetails.Size = new System.Drawing.Size(1020, 300);
             this.dgvMailDetails.TabIndex = 10;
             this.dgvMailDetails.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dgvMailDetails_MouseClick);
-            this.dgvMailDetails.Name = "dgvMailDetails";
             // 
             // colMailType
             // 
@@ -369,6 +369,7 @@ namespace SelneVio
             this.colOtherCol5,
             this.colOtherEntryId});
             this.dgvOthers.Location = new System.Drawing.Point(255, 27);
+            this.dgvOthers.Name = "dgvOthers";
             this.dgvOthers.MultiSelect = false;
             this.dgvOthers.ReadOnly = true;
             this.dgvOthers.RowHeadersVisible = false;
@@ -376,7 +377,6 @@ namespace SelneVio
             this.dgvOthers.Size = new System.Drawing.Size(1020, 300);
             this.dgvOthers.TabIndex = 11;
             this.dgvOthers.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dgvOthers_MouseClick);
-            this.dgvOthers.Name = "dgvOthers";
             // 
             // colOtherType
             // 
@@ -428,210 +428,210 @@ namespace SelneVio
             // picbFile
             // 
             this.picbFile.Location = new System.Drawing.Point(255, 333);
+            this.picbFile.Name = "picbFile";
             this.picbFile.Size = new System.Drawing.Size(16, 16);
             this.picbFile.Image = global::SelneVio.Properties.Resources.MouseLeave;
             this.picbFile.TabStop = false;
-            this.picbFile.Name = "picbFile";
             // 
             // lblFileName
             // 
             this.lblFileName.AutoSize = true;
             this.lblFileName.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Bold);
             this.lblFileName.Location = new System.Drawing.Point(275, 333);
+            this.lblFileName.Name = "lblFileName";
             this.lblFileName.Size = new System.Drawing.Size(0, 15);
             this.lblFileName.TabIndex = 12;
-            this.lblFileName.Name = "lblFileName";
             // 
             // label1
             // 
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Bold);
             this.label1.Location = new System.Drawing.Point(255, 358);
+            this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(80, 15);
             this.label1.TabIndex = 13;
             this.label1.Text = "From :";
-            this.label1.Name = "label1";
             // 
             // lblFrom
             // 
             this.lblFrom.AutoEllipsis = true;
             this.lblFrom.Font = new System.Drawing.Font("Candara", 9.75F);
             this.lblFrom.Location = new System.Drawing.Point(360, 358);
+            this.lblFrom.Name = "lblFrom";
             this.lblFrom.Size = new System.Drawing.Size(700, 18);
             this.lblFrom.TabIndex = 14;
-            this.lblFrom.Name = "lblFrom";
             // 
             // label2
             // 
             this.label2.AutoSize = true;
             this.label2.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Bold);
             this.label2.Location = new System.Drawing.Point(255, 380);
+            this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(80, 15);
             this.label2.TabIndex = 15;
             this.label2.Text = "To :";
-            this.label2.Name = "label2";
             // 
             // lblTo
             // 
             this.lblTo.AutoEllipsis = true;
             this.lblTo.Font = new System.Drawing.Font("Candara", 9.75F);
             this.lblTo.Location = new System.Drawing.Point(360, 380);
+            this.lblTo.Name = "lblTo";
             this.lblTo.Size = new System.Drawing.Size(700, 18);
             this.lblTo.TabIndex = 16;
-            this.lblTo.Name = "lblTo";
             // 
             // label3
             // 
             this.label3.AutoSize = true;
             this.label3.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Bold);
             this.label3.Location = new System.Drawing.Point(255, 402);
+            this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(80, 15);
             this.label3.TabIndex = 17;
             this.label3.Text = "Cc :";
-            this.label3.Name = "label3";
             // 
             // lblCc
             // 
             this.lblCc.AutoEllipsis = true;
             this.lblCc.Font = new System.Drawing.Font("Candara", 9.75F);
             this.lblCc.Location = new System.Drawing.Point(360, 402);
+            this.lblCc.Name = "lblCc";
             this.lblCc.Size = new System.Drawing.Size(700, 18);
             this.lblCc.TabIndex = 18;
-            this.lblCc.Name = "lblCc";
             // 
             // label4
             // 
             this.label4.AutoSize = true;
             this.label4.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Bold);
             this.label4.Location = new System.Drawing.Point(255, 424);
+            this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(80, 15);
             this.label4.TabIndex = 19;
             this.label4.Text = "Bcc :";
-            this.label4.Name = "label4";
             // 
             // lblBcc
             // 
             this.lblBcc.AutoEllipsis = true;
             this.lblBcc.Font = new System.Drawing.Font("Candara", 9.75F);
             this.lblBcc.Location = new System.Drawing.Point(360, 424);
+            this.lblBcc.Name = "lblBcc";
             this.lblBcc.Size = new System.Drawing.Size(700, 18);
             this.lblBcc.TabIndex = 20;
-            this.lblBcc.Name = "lblBcc";
             // 
             // label5
             // 
             this.label5.AutoSize = true;
             this.label5.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Bold);
             this.label5.Location = new System.Drawing.Point(255, 446);
+            this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(80, 15);
             this.label5.TabIndex = 21;
             this.label5.Text = "Subject :";
-            this.label5.Name = "label5";
             // 
             // lblSubject
             // 
             this.lblSubject.AutoEllipsis = true;
             this.lblSubject.Font = new System.Drawing.Font("Candara", 9.75F);
             this.lblSubject.Location = new System.Drawing.Point(360, 446);
+            this.lblSubject.Name = "lblSubject";
             this.lblSubject.Size = new System.Drawing.Size(700, 18);
             this.lblSubject.TabIndex = 22;
-            this.lblSubject.Name = "lblSubject";
             // 
             // lblDte
             // 
             this.lblDte.AutoSize = true;
             this.lblDte.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Bold);
             this.lblDte.Location = new System.Drawing.Point(255, 468);
+            this.lblDte.Name = "lblDte";
             this.lblDte.Size = new System.Drawing.Size(80, 15);
             this.lblDte.TabIndex = 23;
             this.lblDte.Text = "Date :";
-            this.lblDte.Name = "lblDte";
             // 
             // lblDate
             // 
             this.lblDate.AutoEllipsis = true;
             this.lblDate.Font = new System.Drawing.Font("Candara", 9.75F);
             this.lblDate.Location = new System.Drawing.Point(360, 468);
+            this.lblDate.Name = "lblDate";
             this.lblDate.Size = new System.Drawing.Size(700, 18);
             this.lblDate.TabIndex = 24;
-            this.lblDate.Name = "lblDate";
             // 
             // label6
             // 
             this.label6.AutoSize = true;
             this.label6.Font = new System.Drawing.Font("Candara", 9.75F, System.Drawing.FontStyle.Bold);
             this.label6.Location = new System.Drawing.Point(255, 490);
+            this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(80, 15);
             this.label6.TabIndex = 25;
             this.label6.Text = "Attachments :";
-            this.label6.Name = "label6";
             // 
             // lblAttach
             // 
             this.lblAttach.AutoEllipsis = true;
             this.lblAttach.Font = new System.Drawing.Font("Candara", 9.75F);
             this.lblAttach.Location = new System.Drawing.Point(360, 490);
+            this.lblAttach.Name = "lblAttach";
             this.lblAttach.Size = new System.Drawing.Size(700, 18);
             this.lblAttach.TabIndex = 26;
-            this.lblAttach.Name = "lblAttach";
             // 
             // picbAttach
             // 
             this.picbAttach.Location = new System.Drawing.Point(340, 491);
+            this.picbAttach.Name = "picbAttach";
             this.picbAttach.Size = new System.Drawing.Size(16, 16);
             this.picbAttach.Image = global::SelneVio.Properties.Resources.MouseLeave;
             this.picbAttach.TabStop = false;
-            this.picbAttach.Name = "picbAttach";
             // 
             // btnAttach
             // 
             this.btnAttach.Enabled = false;
             this.btnAttach.Font = new System.Drawing.Font("Candara", 9.75F);
             this.btnAttach.Location = new System.Drawing.Point(1095, 484);
+            this.btnAttach.Name = "btnAttach";
             this.btnAttach.Size = new System.Drawing.Size(175, 28);
             this.btnAttach.TabIndex = 27;
             this.btnAttach.Text = "Save Attachments";
             this.btnAttach.UseVisualStyleBackColor = true;
             this.btnAttach.Click += new System.EventHandler(this.btnAttach_Click);
-            this.btnAttach.Name = "btnAttach";
             // 
             // webBrowser1
             // 
             this.webBrowser1.Location = new System.Drawing.Point(255, 518);
+            this.webBrowser1.Name = "webBrowser1";
             this.webBrowser1.MinimumSize = new System.Drawing.Size(20, 20);
             this.webBrowser1.Size = new System.Drawing.Size(1020, 232);
             this.webBrowser1.TabIndex = 28;
-            this.webBrowser1.Name = "webBrowser1";
             // 
             // panelCalendar
             // 
             this.panelCalendar.Controls.Add(this.webBrowser2);
             this.panelCalendar.Controls.Add(this.txtbDetails);
             this.panelCalendar.Location = new System.Drawing.Point(255, 518);
+            this.panelCalendar.Name = "panelCalendar";
             this.panelCalendar.Size = new System.Drawing.Size(1020, 232);
             this.panelCalendar.TabIndex = 29;
             this.panelCalendar.Visible = false;
-            this.panelCalendar.Name = "panelCalendar";
             // 
             // txtbDetails
             // 
             this.txtbDetails.BackColor = System.Drawing.Color.White;
             this.txtbDetails.Font = new System.Drawing.Font("Candara", 9.75F);
             this.txtbDetails.Location = new System.Drawing.Point(0, 0);
+            this.txtbDetails.Name = "txtbDetails";
             this.txtbDetails.Multiline = true;
             this.txtbDetails.ReadOnly = true;
             this.txtbDetails.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtbDetails.Size = new System.Drawing.Size(420, 232);
             this.txtbDetails.TabIndex = 0;
-            this.txtbDetails.Name = "txtbDetails";
             // 
             // webBrowser2
             // 
             this.webBrowser2.Location = new System.Drawing.Point(425, 0);
+            this.webBrowser2.Name = "webBrowser2";
             this.webBrowser2.MinimumSize = new System.Drawing.Size(20, 20);
             this.webBrowser2.Size = new System.Drawing.Size(595, 232);
             this.webBrowser2.TabIndex = 1;
-            this.webBrowser2.Name = "webBrowser2";
             // 
             // imageList1
             // 

@@ -72,11 +72,6 @@ namespace SelneVio.Tests
             return directory;
         }
 
-        public static T Get<T>(object target, string field)
-        {
-            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
         /// <summary>Calls an event handler of a form as its control would.</summary>
         public static void Raise(object target, string handler, EventArgs e = null)
         {
