@@ -78,7 +78,7 @@ namespace SelneVio
             this.lblFile.Font = new System.Drawing.Font("Candara", 11.25F);
             this.lblFile.Location = new System.Drawing.Point(80, 15);
             this.lblFile.Name = "lblFile";
-            this.lblFile.Size = new System.Drawing.Size(370, 18);
+            this.lblFile.Size = new System.Drawing.Size(370, 22);
             this.lblFile.TabIndex = 3;
             // 
             // lblFolder
@@ -87,7 +87,7 @@ namespace SelneVio
             this.lblFolder.Font = new System.Drawing.Font("Candara", 11.25F);
             this.lblFolder.Location = new System.Drawing.Point(80, 42);
             this.lblFolder.Name = "lblFolder";
-            this.lblFolder.Size = new System.Drawing.Size(370, 18);
+            this.lblFolder.Size = new System.Drawing.Size(370, 22);
             this.lblFolder.TabIndex = 4;
             // 
             // lblCount
@@ -95,7 +95,7 @@ namespace SelneVio
             this.lblCount.Font = new System.Drawing.Font("Candara", 11.25F);
             this.lblCount.Location = new System.Drawing.Point(80, 69);
             this.lblCount.Name = "lblCount";
-            this.lblCount.Size = new System.Drawing.Size(370, 18);
+            this.lblCount.Size = new System.Drawing.Size(370, 22);
             this.lblCount.TabIndex = 5;
             // 
             // progressBar1
@@ -147,7 +147,7 @@ namespace SelneVio
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(465, 178);
+            this.ClientSize = new System.Drawing.Size(465, 200);
             this.ControlBox = false;
             this.Controls.Add(this.btnStop);
             this.Controls.Add(this.btnPause);

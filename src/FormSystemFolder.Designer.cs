@@ -37,7 +37,7 @@ namespace SelneVio
             this.lblInfo.Font = new System.Drawing.Font("Candara", 11.25F);
             this.lblInfo.Location = new System.Drawing.Point(12, 12);
             this.lblInfo.Name = "lblInfo";
-            this.lblInfo.Size = new System.Drawing.Size(416, 110);
+            this.lblInfo.Size = new System.Drawing.Size(416, 135);
             this.lblInfo.TabIndex = 0;
             this.lblInfo.Text = "System folders are the folders that Outlook keeps for its own use under NON_IPM_SUBTREE " +
     "(search folders, views, reminders, sync issues and the like). They hold no mail of the " +
@@ -50,7 +50,7 @@ namespace SelneVio
             this.btnOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnOk.Font = new System.Drawing.Font("Candara", 12F);
             this.btnOk.ForeColor = System.Drawing.Color.WhiteSmoke;
-            this.btnOk.Location = new System.Drawing.Point(176, 130);
+            this.btnOk.Location = new System.Drawing.Point(176, 145);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(88, 32);
             this.btnOk.TabIndex = 1;
@@ -62,7 +62,7 @@ namespace SelneVio
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(440, 175);
+            this.ClientSize = new System.Drawing.Size(440, 190);
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.lblInfo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
