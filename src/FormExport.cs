@@ -216,6 +216,7 @@ namespace SelneVio
             {
                 txtbDestPath.Text = fldbrws.SelectedPath;
             }
+            fldbrws.Dispose();
         }
 
         private void btnExport_Click(object sender, EventArgs e)
@@ -298,6 +299,7 @@ namespace SelneVio
         {
             FormSystemFolder fsys = new FormSystemFolder();
             fsys.ShowDialog();
+            fsys.Dispose();
         }
     }
 }

@@ -56,7 +56,7 @@ namespace SelneVio
 
                 webBrowser2.ScriptErrorsSuppressed = true;
 
-                webBrowser2.DocumentText = mapiTasks.BodyHtml;
+                webBrowser2.DocumentText = htmlSanitizer.SanitizeDocument(mapiTasks.BodyHtml);
 
                Application.DoEvents();
             }
@@ -107,7 +107,7 @@ namespace SelneVio
                                    "Duration : " + mapiJournal.Duration + Environment.NewLine;
 
                 webBrowser2.ScriptErrorsSuppressed = true;
-                webBrowser2.DocumentText = mapiJournal.BodyHtml;
+                webBrowser2.DocumentText = htmlSanitizer.SanitizeDocument(mapiJournal.BodyHtml);
 
                 Application.DoEvents();
             }

@@ -29,6 +29,11 @@ namespace SelneVio
         string filterType = "Folder";
 
         /// <summary>
+        /// Takes scripts and other active content out of an item's HTML before a preview shows it.
+        /// </summary>
+        Ganss.Xss.HtmlSanitizer htmlSanitizer = new Ganss.Xss.HtmlSanitizer();
+
+        /// <summary>
         /// The open Outlook files by path, in the order they were opened.
         /// </summary>
         Dictionary<string, PersonalStorage> storageList = new Dictionary<string, PersonalStorage>();
@@ -39,6 +44,12 @@ namespace SelneVio
         public FormMain()
         {
             InitializeComponent();
+
+            // Style sheets and the class names they use stay, with colours kept as hex, which the
+            // browser control reads.
+            htmlSanitizer.AllowedTags.Add("style");
+            htmlSanitizer.AllowedAttributes.Add("class");
+            AngleSharp.Css.Values.Color.UseHex = true;
 
             // Blank placeholders for the folder kind and attachment images.
             for (int i = 0; i < 25; i++)

@@ -340,6 +340,7 @@ namespace SelneVio
                 string basePath = Path.GetFullPath(path);
 
                 mapiMessage = ostStorage.ExtractMessage(dgvMailDetails.Rows[selectedIndex].Cells[8].Value.ToString());
+                int savedCount = 0;
 
                 if (mapiMessage.Attachments.Count != 0)
                 {
@@ -360,6 +361,7 @@ namespace SelneVio
                                     fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
                                 {
                                     attch.Save(fullPath);
+                                    savedCount++;
                                 }
                             }
                         }
@@ -367,7 +369,7 @@ namespace SelneVio
                 }
 
                 btnAttach.Enabled = false;
-                MessageBox.Show("Attachment save successfully", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(savedCount > 0 ? "Attachment save successfully" : "No attachment was saved", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -409,7 +411,7 @@ namespace SelneVio
                 string strBody = "";
                 strBody = mapiMessage.BodyHtml;
 
-                webBrowser1.DocumentText = strBody;
+                webBrowser1.DocumentText = htmlSanitizer.SanitizeDocument(strBody);
 
                 attchName = "";
 
@@ -473,7 +475,7 @@ namespace SelneVio
                                 string strBody = "";
                                 strBody = mapiMessage.BodyHtml;
 
-                                webBrowser1.DocumentText = strBody;
+                                webBrowser1.DocumentText = htmlSanitizer.SanitizeDocument(strBody);
 
                                 attchName = "";
 
@@ -483,7 +485,7 @@ namespace SelneVio
                                     if (Directory.Exists(tempPath + @"Attachments"))
                                     {
                                         DirectoryInfo d = new DirectoryInfo(tempPath + @"Attachments\");
-                                        FileInfo[] Files = d.GetFiles("*.");
+                                        FileInfo[] Files = d.GetFiles("*");
                                         foreach (FileInfo file in Files)
                                         {
                                             file.Delete();
@@ -587,7 +589,7 @@ namespace SelneVio
                 string strBody = "";
                 strBody = mapiContact.BodyHtml;
 
-                webBrowser2.DocumentText = strBody;
+                webBrowser2.DocumentText = htmlSanitizer.SanitizeDocument(strBody);
 
                 Application.DoEvents();
             }
@@ -637,7 +639,7 @@ namespace SelneVio
                 txtbDetails.Text = "Start Date : " + mapiCalendar.StartDate.ToString() + Environment.NewLine +
                     "End Date : " + mapiCalendar.EndDate.ToString() + Environment.NewLine +
                     "Location : " + mapiCalendar.Location + Environment.NewLine +
-                    "Recurrence : " + mapiCalendar.Recurrence.ClipStart.Date.ToString() + Environment.NewLine +
+                    "Recurrence : " + mapiCalendar.Recurrence?.ClipStart.Date.ToString() + Environment.NewLine +
                     "Subject : " + mapiCalendar.Subject;
 
                 lblAttach.Text = attchName;
@@ -646,7 +648,7 @@ namespace SelneVio
                 string strBody = "";
                 strBody = mapiCalendar.BodyHtml;
 
-                webBrowser2.DocumentText = strBody;
+                webBrowser2.DocumentText = htmlSanitizer.SanitizeDocument(strBody);
 
                 Application.DoEvents();
             }
@@ -885,7 +887,7 @@ namespace SelneVio
                         mapiNotes = (MapiNote)mapiMessage.ToMapiMessageItem();
 
                         webBrowser1.ScriptErrorsSuppressed = true;
-                        webBrowser1.DocumentText = mapiNotes.Body;
+                        webBrowser1.DocumentText = htmlSanitizer.SanitizeDocument(mapiNotes.Body);
 
                         Application.DoEvents();
                     }

@@ -47,9 +47,9 @@ namespace SelneVio
         public static int msgCount = 0, startIndex = 0, totalMessages = 0, messagesPerPage = 0, totalPages = 0;
         /// <summary>
         /// mailDate, mailFrom and mailSubject carry the parts of the current message into
-        /// createFileName. tempPath starts as the system temp folder, and saveIntoMbox extends it
-        /// with a working subfolder for its intermediate EML files. Because the field is static,
-        /// that extension stays in place after the call.
+        /// createFileName. tempPath starts as the system temp folder, and saveIntoMbox sets it to
+        /// a working subfolder of that folder for its intermediate EML files. Because the field is
+        /// static, that value stays in place after the call.
         /// </summary>
         public static String mailDate, mailFrom, mailSubject, tempPath = System.IO.Path.GetTempPath();
         /// <summary>
@@ -107,18 +107,19 @@ namespace SelneVio
             // Zeroes the report totals so that the first source file starts from nothing.
             totalFolder = 0; totalMail = 0;
             // The output folder is named after the product followed by the current time in the
-            // pattern dd-MM-yy HH-mm-ss-tt, so runs started in different seconds get different
-            // folders.
-            if (!Directory.Exists(globalVarRM.destPath + "\\" + System.Windows.Forms.Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt")))
+            // pattern dd-MM-yy HH-mm-ss-tt, read once so that every path below names the same
+            // folder; runs started in different seconds get different folders.
+            string timeStamp = DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt");
+            if (!Directory.Exists(globalVarRM.destPath + "\\" + System.Windows.Forms.Application.ProductName + timeStamp))
             {
-                Directory.CreateDirectory(globalVarRM.destPath + "\\" + System.Windows.Forms.Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\");
+                Directory.CreateDirectory(globalVarRM.destPath + "\\" + System.Windows.Forms.Application.ProductName + timeStamp + "\\");
             }
             // finalPath ends with a backslash, so file names are appended to it directly.
             // reportFolder points to the same folder, so the text report lies next to the PST
             // files.
-            string finalPath = globalVarRM.destPath + "\\" + System.Windows.Forms.Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\";
+            string finalPath = globalVarRM.destPath + "\\" + System.Windows.Forms.Application.ProductName + timeStamp + "\\";
 
-            string reportFolder = globalVarRM.destPath + "\\" + System.Windows.Forms.Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\";
+            string reportFolder = globalVarRM.destPath + "\\" + System.Windows.Forms.Application.ProductName + timeStamp + "\\";
             String fileName = null;
             globalVarRM.totalMail = 0; globalVarRM.mailCount = 0;
 
@@ -128,9 +129,8 @@ namespace SelneVio
             FolderInfo subFolder = null;
             String folderName = null;
             
-            // pstStorage is the current target and ostStorage the current source. Both are
-            // replaced when a new file entry arrives, and only the last of each is disposed after
-            // the loop.
+            // pstStorage is the current target and ostStorage the current source. Each is disposed
+            // before a new file entry replaces it, and the last of each after the loop.
             PersonalStorage pstStorage = null, ostStorage = null;
             // In single-PST mode the target is created once, before any source is read. It gets a
             // time-stamped file name, Unicode format and the product name as its display name.
@@ -186,11 +186,12 @@ namespace SelneVio
                     totalFolder = 0; totalMail = 0;
                     // In separatePst mode a new Unicode PST named after the source file is
                     // created, and the same name is used as its display name. This object replaces
-                    // the previous target for all following folder entries.
+                    // the previous target, disposed first, for all following folder entries.
                     if (globalVarRM.separatePst)
                     {
                         fileName = fileName1;
                         folderName = fileName1;
+                        pstStorage?.Dispose();
                         pstStorage = PersonalStorage.Create((finalPath + fileName + ".pst"), Aspose.Email.Storage.Pst.FileFormatVersion.Unicode);
                         pstStorage.Store.ChangeDisplayName(fileName1);
                     }
@@ -207,6 +208,7 @@ namespace SelneVio
                     }
                     // The source is opened after its report lines are written. All following
                     // folder entries read from this storage until the next file entry replaces it.
+                    ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
                 }
                 else
@@ -439,16 +441,16 @@ namespace SelneVio
                                         break;
                                 }
                                 // Each item is extracted as a MapiMessage and added to the target
-                                // folder. A failing add is caught, but the item is still counted
-                                // in both totals.
+                                // folder. A failing add is caught; the item then counts towards the
+                                // trial limit but not in the report's total.
                                 mapiMessage = ostStorage.ExtractMessage(messageInfo);
                                 try
                                 {
                                     inboxFolder.AddMessage(mapiMessage);
+                                    totalMail++;
                                 }
                                 catch { }
                                 globalVarRM.mailCount++;
-                                totalMail++;
                             }
                         }
                     }
@@ -512,10 +514,10 @@ namespace SelneVio
                                     try
                                     {
                                         inboxFolder.AddMessage(mapiMessage);
+                                        totalMail++;
                                     }
                                     catch { }
                                     globalVarRM.mailCount++;
-                                    totalMail++;
                                     msgCount++;
                                 }
                             }
@@ -564,16 +566,17 @@ namespace SelneVio
             license.SetLicense("Aspose.Email.lic");
             
             totalFolder = 0; totalMail = 0;
-            if (!Directory.Exists(globalVarRM.destPath + "\\" + System.Windows.Forms.Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt")))
+            string timeStamp = DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt");
+            if (!Directory.Exists(globalVarRM.destPath + "\\" + System.Windows.Forms.Application.ProductName + timeStamp))
             {
                 // The created folder has an extra level named after globalVarRM.outputFormat.
                 // finalPath and reportFolder both point into it, so the report sits inside the
                 // format folder.
-                Directory.CreateDirectory(globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\");
+                Directory.CreateDirectory(globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\");
             }
 
-            string finalPath = globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\";
-            string reportFolder = globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\";
+            string finalPath = globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\";
+            string reportFolder = globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\";
 
             String folderPath = null;
             globalVarRM.totalMail = 0; globalVarRM.mailCount = 0;
@@ -609,6 +612,7 @@ namespace SelneVio
                     // that source's folder tree is rebuilt on disk.
                     Directory.CreateDirectory(finalPath + fileName1);
                     folderPath = finalPath + fileName1 + "\\";
+                    ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
 
                 }
@@ -633,7 +637,7 @@ namespace SelneVio
                     catch { }
                 }
             }
-            // Only the last opened source is disposed here. The report section and the destPath
+            // The last opened source is disposed here. The report section and the destPath
             // update follow, as in the PST export.
             ostStorage.Dispose();
             StreamWriter sw = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
@@ -872,14 +876,15 @@ namespace SelneVio
             Aspose.Email.License license = new Aspose.Email.License();
             license.SetLicense("Aspose.Email.lic");
             totalFolder = 0; totalMail = 0;
-            if (!Directory.Exists(globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt")))
+            string timeStamp = DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt");
+            if (!Directory.Exists(globalVarRM.destPath + "\\" + Application.ProductName + timeStamp))
             {
-                Directory.CreateDirectory(globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\");
+                Directory.CreateDirectory(globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\");
             }
             // The output and report paths are built exactly as for EML, so the format subfolder
             // holds both the per-source directories and the text report.
-            string finalPath = globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\";
-            string reportFolder = globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\";
+            string finalPath = globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\";
+            string reportFolder = globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\";
 
             
 
@@ -916,6 +921,7 @@ namespace SelneVio
                     globalVarRM.currentFile = fileName1 + ".ost";
                     Directory.CreateDirectory(finalPath + fileName1);
                     folderPath = finalPath + fileName1 + "\\";
+                    ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
 
 
@@ -1282,15 +1288,16 @@ namespace SelneVio
             Aspose.Email.License license = new Aspose.Email.License();
             license.SetLicense("Aspose.Email.lic");
 
-            if (!Directory.Exists(globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt")))
+            string timeStamp = DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt");
+            if (!Directory.Exists(globalVarRM.destPath + "\\" + Application.ProductName + timeStamp))
             {
-                Directory.CreateDirectory(globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\");
+                Directory.CreateDirectory(globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\");
             }
-            string finalPath = globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\";
-            string reportFolder = globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\";
-            // Prepares the folder that holds the temporary EML files. An existing nested folder is
+            string finalPath = globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\";
+            string reportFolder = globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\";
+            // Prepares the folder that holds the temporary EML files. An existing ostHtml folder is
             // deleted with its contents and recreated, which clears leftovers of an earlier run.
-            tempPath = tempPath + "ostHtml\\";
+            tempPath = System.IO.Path.GetTempPath();
             if (!Directory.Exists(tempPath + "ostHtml"))
             {
                 Directory.CreateDirectory(tempPath + "ostHtml");
@@ -1300,6 +1307,7 @@ namespace SelneVio
             {
                 Directory.Delete(tempPath + "ostHtml", true);
                 Directory.CreateDirectory(tempPath + "ostHtml");
+                tempPath = tempPath + "ostHtml\\";
             }
 
             String folderPath = null;
@@ -1337,6 +1345,7 @@ namespace SelneVio
                     folderPath = finalPath + fileName1 + "\\";
                     // Folder entries that follow use this source and this per-file output
                     // directory until the next file entry.
+                    ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
 
 
@@ -1360,7 +1369,7 @@ namespace SelneVio
                     catch { }
                 }
             }
-            // Only the last source is disposed. The temporary folder is left in place; each
+            // The last source is disposed. The temporary folder is left in place; each
             // temporary file was deleted right after use.
             ostStorage.Dispose();
             StreamWriter sw = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
@@ -1612,6 +1621,7 @@ namespace SelneVio
                     sw23.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
                     sw23.Close();
                     totalFolder = 0; totalMail = 0;
+                    ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
                     try
                     {
@@ -1684,10 +1694,10 @@ namespace SelneVio
                 }
                 if (msgPath == childFolder.RetrieveFullPath().Replace("\\", "/"))
                 {
-                    // createSubFolder starts at segment 0 of the path. Paths containing Contact
-                    // are not recreated, because contacts are created without a target folder.
+                    // createSubFolder starts at segment 0 of the path. Contact folders are not
+                    // recreated, because contacts are created without a target folder.
                     int i = 0;
-                    if(!msgPath.Contains("Contact"))
+                    if(childFolder.ContainerClass != "IPF.Contact")
                         createSubFolder(msgPath, rootFolder,i, childFolder);
                     globalVarRM.mailCount = 0;
                     globalVarRM.currentFolder = childFolder.DisplayName;
@@ -1800,21 +1810,21 @@ namespace SelneVio
                                         Aspose.Email.Mapi.MapiMessage MailItem = ostStorage.ExtractMessage(messageInfo);
                                         try
                                         {
-                                            // In this branch the item kind comes from words in the
-                                            // folder's display name: Contact, Calendar or Tasks.
-                                            // All other folders are uploaded as mail.
-                                            if (childFolder.DisplayName.Contains("Contact"))
+                                            // As in the filtered branch, the item kind comes from
+                                            // the folder's container class. All other folders are
+                                            // uploaded as mail.
+                                            if (childFolder.ContainerClass == "IPF.Contact")
                                             {
                                                 mapiContact = (MapiContact)MailItem.ToMapiMessageItem();
                                                 newContact = (Aspose.Email.PersonalInfo.Contact)mapiContact;
                                                 globalVarRM.iewClient.CreateContact(newContact);
                                             }
-                                            else if (childFolder.DisplayName.Contains("Calendar"))
+                                            else if (childFolder.ContainerClass == "IPF.Appointment")
                                             {
                                                 mapiCalendar = (MapiCalendar)MailItem.ToMapiMessageItem();
                                                 globalVarRM.iewClient.CreateAppointment(mapiCalendar, newfolderInfo.Uri);
                                             }
-                                            else if (childFolder.DisplayName.Contains("Tasks"))
+                                            else if (childFolder.ContainerClass == "IPF.Task")
                                             {
                                                 mapitask = (MapiTask)MailItem.ToMapiMessageItem();
                                                 globalVarRM.iewClient.CreateTask(newfolderInfo.Uri, mapitask);
@@ -1928,12 +1938,13 @@ namespace SelneVio
 
             license.SetLicense("Aspose.Email.lic");
             totalFolder = 0; totalMail = 0;
-            if (!Directory.Exists(globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt")))
+            string timeStamp = DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt");
+            if (!Directory.Exists(globalVarRM.destPath + "\\" + Application.ProductName + timeStamp))
             {
-                Directory.CreateDirectory(globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\");
+                Directory.CreateDirectory(globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\");
             }
-            string finalPath = globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\";
-            string reportFolder = globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\";
+            string finalPath = globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\";
+            string reportFolder = globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\";
 
             String folderPath = null;
             globalVarRM.totalMail = 0; globalVarRM.mailCount = 0;
@@ -1968,6 +1979,7 @@ namespace SelneVio
                     // folderPath ends with a backslash, and the slash-separated folder path is
                     // appended to it in subsaveIntoVcf.
                     folderPath = finalPath + fileName1 + "\\"; ;
+                    ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
 
 
@@ -2074,8 +2086,11 @@ namespace SelneVio
                                             break;
                                     }
                                     // Each entry is converted to a MapiContact, and the file is
-                                    // named by the cleaned display name of the contact.
-                                    mapiContact = (MapiContact)ostStorage.ExtractMessage(messageInfo).ToMapiMessageItem();
+                                    // named by the cleaned display name of the contact. An item that
+                                    // is no contact, such as a distribution list, is passed over.
+                                    mapiContact = ostStorage.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiContact;
+                                    if (mapiContact == null)
+                                        continue;
                                     string mailSubject1 = StringExtention.clean(mapiContact.NameInfo.DisplayName);
                                     try
                                     {
@@ -2141,12 +2156,13 @@ namespace SelneVio
 
             license.SetLicense("Aspose.Email.lic");
             totalFolder = 0; totalMail = 0;
-            if (!Directory.Exists(globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt")))
+            string timeStamp = DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt");
+            if (!Directory.Exists(globalVarRM.destPath + "\\" + Application.ProductName + timeStamp))
             {
-                Directory.CreateDirectory(globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\");
+                Directory.CreateDirectory(globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\");
             }
-            string finalPath = globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\";
-            string reportFolder = globalVarRM.destPath + "\\" + Application.ProductName + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\" + globalVarRM.outputFormat + "\\";
+            string finalPath = globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\";
+            string reportFolder = globalVarRM.destPath + "\\" + Application.ProductName + timeStamp + "\\" + globalVarRM.outputFormat + "\\";
 
             String folderPath = null;
             globalVarRM.totalMail = 0; globalVarRM.mailCount = 0;
@@ -2181,6 +2197,7 @@ namespace SelneVio
                     // The per-source directory is created above, and folderPath points into it for
                     // the folders of this source.
                     folderPath = finalPath + fileName1 + "\\";
+                    ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
 
 

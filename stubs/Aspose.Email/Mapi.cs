@@ -299,8 +299,8 @@ namespace Aspose.Email.Mapi
 
         public DateTime EndDate => Date("EndDate");
 
-        /// <summary>Never null: an item without a recurrence has a ClipStart of DateTime.MinValue.</summary>
-        public CalendarRecurrence Recurrence => new CalendarRecurrence { ClipStart = Date("RecurrenceStart") };
+        /// <summary>Null for an item without a recurrence (no RecurrenceStart).</summary>
+        public CalendarRecurrence Recurrence => Element.Element("RecurrenceStart") == null ? null : new CalendarRecurrence { ClipStart = Date("RecurrenceStart") };
 
         public void Save(string path, Calendar.AppointmentSaveFormat format)
         {

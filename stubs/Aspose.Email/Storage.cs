@@ -17,13 +17,6 @@ namespace Aspose.Email.Storage.Pst
 
     public class PersonalStorage : IDisposable
     {
-        /// <summary>
-        /// Created or changed storages not yet written. The program may leave a storage undisposed
-        /// (it replaces it with the next one), so they are written when another storage is opened
-        /// or created, as well as by Dispose.
-        /// </summary>
-        private static readonly List<PersonalStorage> unsaved = new List<PersonalStorage>();
-
         private readonly XDocument document;
         private readonly string filePath;
         private bool changed;
@@ -33,8 +26,7 @@ namespace Aspose.Email.Storage.Pst
         {
             this.document = document;
             this.filePath = filePath;
-            if (changed)
-                MarkChanged();
+            this.changed = changed;
             // Messages without an id get one in document order, so ids stay the same for an unchanged file.
             foreach (XElement message in document.Descendants("message"))
             {
@@ -47,18 +39,8 @@ namespace Aspose.Email.Storage.Pst
             Store = new StoreInfo(this);
         }
 
-        private static void saveUnsaved()
-        {
-            lock (unsaved)
-            {
-                foreach (PersonalStorage storage in unsaved.ToList())
-                    storage.Dispose();
-            }
-        }
-
         public static PersonalStorage FromFile(string path)
         {
-            saveUnsaved();
             using (FileStream stream = File.OpenRead(path))
             {
                 XDocument document = XDocument.Load(stream);
@@ -70,7 +52,6 @@ namespace Aspose.Email.Storage.Pst
 
         public static PersonalStorage Create(string path, FileFormatVersion version)
         {
-            saveUnsaved();
             return new PersonalStorage(new XDocument(new XElement("storage", new XAttribute("name", Path.GetFileNameWithoutExtension(path)))), path, true);
         }
 
@@ -99,12 +80,7 @@ namespace Aspose.Email.Storage.Pst
 
         internal void MarkChanged()
         {
-            lock (unsaved)
-            {
-                if (!changed)
-                    unsaved.Add(this);
-                changed = true;
-            }
+            changed = true;
         }
 
         /// <summary>
@@ -166,16 +142,13 @@ namespace Aspose.Email.Storage.Pst
             }
         }
 
+        /// <summary>A created or changed storage is written to its file here, and only here.</summary>
         public void Dispose()
         {
-            lock (unsaved)
+            if (changed)
             {
-                if (changed)
-                {
-                    save(document, filePath);
-                    changed = false;
-                    unsaved.Remove(this);
-                }
+                save(document, filePath);
+                changed = false;
             }
         }
     }

@@ -94,10 +94,12 @@ namespace SelneVio.Tests
         {
             string directory = Sample.NewDirectory();
             string file = Sample.Write(directory, "alpha.pst", 35);
+            // Calendar and task folders whose names do not say their kind.
+            File.WriteAllText(file, File.ReadAllText(file).Replace("\"Calendar\"", "\"Meetings\"").Replace("\"Tasks\"", "\"To Do\""));
             string mailbox = Path.Combine(directory, "mailbox");
             globalVarRM.licenseType = "Demo";
             globalVarRM.skipFolder = globalVarRM.dateFilter = false;
-            globalVarRM.folderlist = new List<string> { file.Replace("/", "\\"), "/Inbox", "/Inbox/Projects", "/Contacts", "/Calendar", "/Tasks" };
+            globalVarRM.folderlist = new List<string> { file.Replace("/", "\\"), "/Inbox", "/Inbox/Projects", "/Contacts", "/Meetings", "/To Do" };
             globalVarRM.iewClient = EWSClient.GetEWSClient(new Uri(mailbox).AbsoluteUri, "user", "secret");
             globalVarRM.outputFormat = "Office365";
             globalVarRM.boolClose = false;
@@ -108,8 +110,8 @@ namespace SelneVio.Tests
             Assert.Equal(30, Directory.GetFiles(Path.Combine(mailbox, "alpha", "Inbox"), "*.eml").Length);
             Assert.Equal(new[] { "Project plan.eml" }, Directory.GetFiles(Path.Combine(mailbox, "alpha", "Inbox", "Projects")).Select(Path.GetFileName));
             Assert.Equal(new[] { "Bob Smith.vcf", "Carol Jones.vcf" }, Directory.GetFiles(Path.Combine(mailbox, "Contacts")).Select(Path.GetFileName).OrderBy(f => f));
-            Assert.Contains("SUMMARY:Team meeting", File.ReadAllText(Path.Combine(mailbox, "alpha", "Calendar", "Team meeting.ics")));
-            Assert.Contains("DUE:20240315T170000", File.ReadAllText(Path.Combine(mailbox, "alpha", "Tasks", "Write report.ics")));
+            Assert.Contains("SUMMARY:Team meeting", File.ReadAllText(Path.Combine(mailbox, "alpha", "Meetings", "Team meeting.ics")));
+            Assert.Contains("DUE:20240315T170000", File.ReadAllText(Path.Combine(mailbox, "alpha", "To Do", "Write report.ics")));
             Assert.Contains("Total Folders :\t5", File.ReadAllText(Path.Combine(globalVarRM.destPath, "SelneVio.txt")));
             Directory.Delete(globalVarRM.destPath, true);
         }

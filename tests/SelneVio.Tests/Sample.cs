@@ -39,7 +39,7 @@ namespace SelneVio.Tests
             }
         }
 
-        /// <summary>A file with every folder kind, a nested folder, an empty one and a system folder.</summary>
+        /// <summary>A file with every folder kind, a nested folder, an empty one, a system folder and a distribution list before the contacts.</summary>
         public static string Write(string directory, string name, int mailCount = 3, int attachmentSize = 100)
         {
             XElement storage = new XElement("storage", new XAttribute("name", name),
@@ -47,7 +47,7 @@ namespace SelneVio.Tests
                     Folder("Projects", "IPF.Note", Message("IPM.Note", "Subject", "Project plan", "SenderName", "Eve",
                         "SenderEmailAddress", "eve@example.com", "DeliveryTime", "2024-05-02T14:00:00", "Body", "Plan"))),
                 Folder("Empty", "IPF.Note"),
-                Folder("Contacts", "IPF.Contact",
+                Folder("Contacts", "IPF.Contact", Message("IPM.DistList", "DisplayName", "Team"),
                     Message("IPM.Contact", "DisplayName", "Bob Smith", "CompanyName", "Acme", "Email1EmailAddress", "bob@example.com",
                         "BusinessTelephoneNumber", "+1 555 0100", "Birthday", "1980-04-01"),
                     Message("IPM.Contact", "DisplayName", "Carol Jones", "CompanyName", "Initech")),
