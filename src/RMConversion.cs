@@ -60,12 +60,12 @@ namespace SelneVio
         public static Aspose.Email.PersonalInfo.Contact newContact = null;
         public static int fileNumber = 1;
         /// <summary>
-        /// mapiContact, mapiCalendar and mapitask hold the typed item converted from the current
+        /// mapiContact, mapiCalendar and mapiTask hold the typed item converted from the current
         /// message. The vCard, ICS and mailbox upload paths use them.
         /// </summary>
         public static Aspose.Email.Mapi.MapiContact mapiContact = null;
         public static Aspose.Email.Mapi.MapiCalendar mapiCalendar = null;
-        public static Aspose.Email.Mapi.MapiTask mapitask = null;
+        public static Aspose.Email.Mapi.MapiTask mapiTask = null;
         /// <summary>
         /// The mailbox folder that receives the current upload. createSubFolder sets it to the
         /// folder reached for the last path segment, and subOfficeRestore sends appointments, tasks
@@ -162,24 +162,24 @@ namespace SelneVio
                     globalVarRM.currentFile = path;
                     // The source file name without its extension labels the report section. It
                     // also names the separate PST or the per-file folder in the shared PST.
-                    string fileName1 = System.IO.Path.GetFileNameWithoutExtension(path);
+                    string sourceName = System.IO.Path.GetFileNameWithoutExtension(path);
                     // The report is opened in append mode for every source file. A non-empty
                     // report means a previous file was handled, so that file's totals and end time
                     // are written first. The new file's name, always shown with an .ost extension,
                     // and its start time follow.
-                    StreamWriter sw23 = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
+                    StreamWriter reportWriter = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
                     if (new FileInfo(reportFolder + "\\" + Application.ProductName + ".txt").Length != 0)
                     {
-                        sw23.WriteLine("Total Folders :\t" + totalFolder);
-                        sw23.WriteLine("Total Mails :\t" + totalMail);
+                        reportWriter.WriteLine("Total Folders :\t" + totalFolder);
+                        reportWriter.WriteLine("Total Mails :\t" + totalMail);
                         // The time of day is cut at its last dot to drop fractional seconds; for
                         // example 14:05:09.1234567 becomes 14:05:09.
-                        sw23.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                        reportWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
 
                     }
-                    sw23.WriteLine("File Name :\t" + fileName1 + ".ost");
-                    sw23.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
-                    sw23.Close();
+                    reportWriter.WriteLine("File Name :\t" + sourceName + ".ost");
+                    reportWriter.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                    reportWriter.Close();
 
                     // Resetting the totals only after the previous section has been closed keeps
                     // each file's counts separate in the report.
@@ -189,21 +189,21 @@ namespace SelneVio
                     // the previous target, disposed first, for all following folder entries.
                     if (globalVarRM.separatePst)
                     {
-                        fileName = fileName1;
-                        folderName = fileName1;
+                        fileName = sourceName;
+                        folderName = sourceName;
                         pstStorage?.Dispose();
                         pstStorage = PersonalStorage.Create((finalPath + fileName + ".pst"), Aspose.Email.Storage.Pst.FileFormatVersion.Unicode);
-                        pstStorage.Store.ChangeDisplayName(fileName1);
+                        pstStorage.Store.ChangeDisplayName(sourceName);
                     }
                     else
                     {
-                        folderName = fileName1;
+                        folderName = sourceName;
                         // An existing folder with the same name is reused, so two source files
                         // with the same base name fill one folder in the shared PST.
-                        subFolder = pstStorage.RootFolder.GetSubFolder(fileName1);
+                        subFolder = pstStorage.RootFolder.GetSubFolder(sourceName);
                         if (subFolder == null)
                         {
-                            subFolder = pstStorage.RootFolder.AddSubFolder(fileName1);
+                            subFolder = pstStorage.RootFolder.AddSubFolder(sourceName);
                         }
                     }
                     // The source is opened after its report lines are written. All following
@@ -245,7 +245,7 @@ namespace SelneVio
             {
                 DirectoryInfo d = new DirectoryInfo(finalPath);
                 FileInfo[] fi = d.GetFiles("*.pst");
-                long nsplitsizevalue = 0;
+                long splitBytes = 0;
                 foreach (FileInfo fr in fi)
                 {
                     // The size text is a number followed by " MB" or " GB". For example, "500 MB"
@@ -253,20 +253,20 @@ namespace SelneVio
                     // 2147483648 bytes, which the GB branch computes in 64-bit arithmetic.
                     if (globalVarRM.spliSize.Contains("MB"))
                     {
-                        nsplitsizevalue = Convert.ToInt32(globalVarRM.spliSize.Replace(" MB", "")) * 1024 * 1024;
+                        splitBytes = Convert.ToInt32(globalVarRM.spliSize.Replace(" MB", "")) * 1024 * 1024;
                     }
                     else if (globalVarRM.spliSize.Contains("GB"))
                     {
-                        nsplitsizevalue = Convert.ToInt64(globalVarRM.spliSize.Replace(" GB", "")) * 1024 * 1024 * 1024;
+                        splitBytes = Convert.ToInt64(globalVarRM.spliSize.Replace(" GB", "")) * 1024 * 1024 * 1024;
                     }
                     // Only files at least as large as the limit are split. SplitInto writes the
                     // parts into finalPath and the original is then deleted, so only the parts
                     // remain. Smaller files are left unchanged.
-                    if (fr.Length >= nsplitsizevalue)
+                    if (fr.Length >= splitBytes)
                     {
-                        using (PersonalStorage personalStorage3 = PersonalStorage.FromFile(fr.FullName))
+                        using (PersonalStorage storage = PersonalStorage.FromFile(fr.FullName))
                         {
-                            personalStorage3.SplitInto(nsplitsizevalue, finalPath);
+                            storage.SplitInto(splitBytes, finalPath);
                         }
                         File.Delete(fr.FullName);
                     }
@@ -274,11 +274,11 @@ namespace SelneVio
             }
             // Closes the report's last section with the totals and end time of the final source
             // file.
-            StreamWriter sw1 = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
-            sw1.WriteLine("Total Folders :\t" + totalFolder);
-            sw1.WriteLine("Total Mails :\t" + totalMail);
-            sw1.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
-            sw1.Close();
+            StreamWriter sw = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
+            sw.WriteLine("Total Folders :\t" + totalFolder);
+            sw.WriteLine("Total Mails :\t" + totalMail);
+            sw.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+            sw.Close();
             // destPath is overwritten with the output folder, so after this call it no longer
             // holds the base folder the user chose.
             globalVarRM.destPath = finalPath;
@@ -317,19 +317,19 @@ namespace SelneVio
                     // Projects.
                     if(msgPath.Substring(0,1) == "/")
                         msgPath = msgPath.Remove(0, 1);
-                    string[] sa = msgPath.Split('/');
+                    string[] segments = msgPath.Split('/');
                     FolderInfo fInfo;
                     // In separatePst mode the first segment is looked up from the PST root, and
                     // each later segment from the folder reached so far. Missing folders are
                     // created with a container class chosen from words in the segment name.
                     if (globalVarRM.separatePst)
                     {
-                        foreach (String msg in sa)
+                        foreach (String segment in segments)
                         {
 
-                            if (msg == sa[0])
+                            if (segment == segments[0])
                             {
-                                inboxFolder = pstStorage.RootFolder.GetSubFolder(msg);
+                                inboxFolder = pstStorage.RootFolder.GetSubFolder(segment);
                                 if (inboxFolder == null)
                                 {
                                     // The container class comes from a substring of the name.
@@ -337,18 +337,18 @@ namespace SelneVio
                                     // Task gives IPF.Task, Notes gives IPF.Notes, and any other
                                     // name gives a plain folder. A Journal segment creates nothing
                                     // and leaves inboxFolder where it was.
-                                    if (msg.Contains("Contact"))
-                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(msg, "IPF.Contact");
-                                    else if (msg.Contains("Calendar"))
-                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(msg, "IPF.Appointment");
-                                    else if (msg.Contains("Task"))
-                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(msg, "IPF.Task");
-                                    else if (msg.Contains("Notes"))
-                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(msg, "IPF.Notes");
-                                    else if (msg.Contains("Journal"))
+                                    if (segment.Contains("Contact"))
+                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Contact");
+                                    else if (segment.Contains("Calendar"))
+                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Appointment");
+                                    else if (segment.Contains("Task"))
+                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Task");
+                                    else if (segment.Contains("Notes"))
+                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Notes");
+                                    else if (segment.Contains("Journal"))
                                     { }
                                     else
-                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(msg);
+                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(segment);
 
                                 }
                             }
@@ -357,21 +357,21 @@ namespace SelneVio
                                 // Existing folders are reused and descended into. Paths that share
                                 // a prefix, or the same path given twice, therefore fill the same
                                 // target folders.
-                                fInfo = inboxFolder.GetSubFolder(msg);
+                                fInfo = inboxFolder.GetSubFolder(segment);
                                 if (fInfo == null)
                                 {
-                                    if (msg.Contains("Contact"))
-                                        inboxFolder = inboxFolder.AddSubFolder(msg, "IPF.Contact");
-                                    else if (msg.Contains("Calendar"))
-                                        inboxFolder = inboxFolder.AddSubFolder(msg, "IPF.Appointment");
-                                    else if (msg.Contains("Task"))
-                                        inboxFolder = inboxFolder.AddSubFolder(msg, "IPF.Task");
-                                    else if (msg.Contains("Notes"))
-                                        inboxFolder = inboxFolder.AddSubFolder(msg, "IPF.Notes");
-                                    else if (msg.Contains("Journal"))
+                                    if (segment.Contains("Contact"))
+                                        inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Contact");
+                                    else if (segment.Contains("Calendar"))
+                                        inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Appointment");
+                                    else if (segment.Contains("Task"))
+                                        inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Task");
+                                    else if (segment.Contains("Notes"))
+                                        inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Notes");
+                                    else if (segment.Contains("Journal"))
                                     { }
                                     else
-                                        inboxFolder = inboxFolder.AddSubFolder(msg);
+                                        inboxFolder = inboxFolder.AddSubFolder(segment);
                                 }
                                 else
                                 {
@@ -386,23 +386,23 @@ namespace SelneVio
                         // in. Here segments containing Notes or Journal are not created, so the
                         // items of such a folder land in the folder reached just before that
                         // segment.
-                        foreach (string msg in sa)
+                        foreach (string segment in segments)
                         {
-                            fInfo = inboxFolder.GetSubFolder(msg);
+                            fInfo = inboxFolder.GetSubFolder(segment);
                             if (fInfo == null)
                             {
-                                if (msg.Contains("Contact"))
-                                    inboxFolder = inboxFolder.AddSubFolder(msg, "IPF.Contact");
-                                else if (msg.Contains("Calendar"))
-                                    inboxFolder = inboxFolder.AddSubFolder(msg, "IPF.Appointment");
-                                else if (msg.Contains("Task"))
-                                    inboxFolder = inboxFolder.AddSubFolder(msg, "IPF.Task");
-                                else if (msg.Contains("Notes"))
+                                if (segment.Contains("Contact"))
+                                    inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Contact");
+                                else if (segment.Contains("Calendar"))
+                                    inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Appointment");
+                                else if (segment.Contains("Task"))
+                                    inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Task");
+                                else if (segment.Contains("Notes"))
                                 { }
-                                else if (msg.Contains("Journal"))
+                                else if (segment.Contains("Journal"))
                                 { }
                                 else
-                                    inboxFolder = inboxFolder.AddSubFolder(msg);
+                                    inboxFolder = inboxFolder.AddSubFolder(segment);
                             }
                             else
                                 inboxFolder = fInfo;
@@ -593,25 +593,25 @@ namespace SelneVio
                 }
                 if (path.Contains("\\"))
                 {
-                    string fileName1 = System.IO.Path.GetFileNameWithoutExtension(path);
-                    StreamWriter sw23 = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
+                    string sourceName = System.IO.Path.GetFileNameWithoutExtension(path);
+                    StreamWriter reportWriter = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
                     if (new FileInfo(reportFolder + "\\" + Application.ProductName + ".txt").Length != 0)
                     {
-                        sw23.WriteLine("Total Folders :\t" + totalFolder);
-                        sw23.WriteLine("Total Mails :\t" + totalMail);
-                        sw23.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                        reportWriter.WriteLine("Total Folders :\t" + totalFolder);
+                        reportWriter.WriteLine("Total Mails :\t" + totalMail);
+                        reportWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
 
                     }
-                    sw23.WriteLine("File Name :\t" + fileName1 + ".ost");
-                    sw23.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
-                    sw23.Close();
+                    reportWriter.WriteLine("File Name :\t" + sourceName + ".ost");
+                    reportWriter.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                    reportWriter.Close();
 
                     totalFolder = 0; totalMail = 0;
-                    globalVarRM.currentFile = fileName1 + ".ost";
+                    globalVarRM.currentFile = sourceName + ".ost";
                     // Each source file gets its own directory named after it. folderPath is where
                     // that source's folder tree is rebuilt on disk.
-                    Directory.CreateDirectory(finalPath + fileName1);
-                    folderPath = finalPath + fileName1 + "\\";
+                    Directory.CreateDirectory(finalPath + sourceName);
+                    folderPath = finalPath + sourceName + "\\";
                     ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
 
@@ -902,25 +902,25 @@ namespace SelneVio
                 }
                 if (path.Contains("\\"))
                 {
-                    string fileName1 = System.IO.Path.GetFileNameWithoutExtension(path);
-                    StreamWriter sw23 = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
+                    string sourceName = System.IO.Path.GetFileNameWithoutExtension(path);
+                    StreamWriter reportWriter = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
                     if (new FileInfo(reportFolder + "\\" + Application.ProductName + ".txt").Length != 0)
                     {
-                        sw23.WriteLine("Total Folders :\t" + totalFolder);
-                        sw23.WriteLine("Total Mails :\t" + totalMail);
-                        sw23.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                        reportWriter.WriteLine("Total Folders :\t" + totalFolder);
+                        reportWriter.WriteLine("Total Mails :\t" + totalMail);
+                        reportWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
 
                     }
-                    sw23.WriteLine("File Name :\t" + fileName1 + ".ost");
-                    sw23.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
-                    sw23.Close();
+                    reportWriter.WriteLine("File Name :\t" + sourceName + ".ost");
+                    reportWriter.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                    reportWriter.Close();
 
                     totalFolder = 0; totalMail = 0;
                     // currentFile always shows the source name with an .ost extension, whatever
                     // the real extension of the source was.
-                    globalVarRM.currentFile = fileName1 + ".ost";
-                    Directory.CreateDirectory(finalPath + fileName1);
-                    folderPath = finalPath + fileName1 + "\\";
+                    globalVarRM.currentFile = sourceName + ".ost";
+                    Directory.CreateDirectory(finalPath + sourceName);
+                    folderPath = finalPath + sourceName + "\\";
                     ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
 
@@ -1326,23 +1326,23 @@ namespace SelneVio
                 }
                 if (path.Contains("\\"))
                 {
-                    string fileName1 = System.IO.Path.GetFileNameWithoutExtension(path);
-                    StreamWriter sw23 = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
+                    string sourceName = System.IO.Path.GetFileNameWithoutExtension(path);
+                    StreamWriter reportWriter = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
                     if (new FileInfo(reportFolder + "\\" + Application.ProductName + ".txt").Length != 0)
                     {
-                        sw23.WriteLine("Total Folders :\t" + totalFolder);
-                        sw23.WriteLine("Total Mails :\t" + totalMail);
-                        sw23.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                        reportWriter.WriteLine("Total Folders :\t" + totalFolder);
+                        reportWriter.WriteLine("Total Mails :\t" + totalMail);
+                        reportWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
 
                     }
-                    sw23.WriteLine("File Name :\t" + fileName1 + ".ost");
-                    sw23.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
-                    sw23.Close();
+                    reportWriter.WriteLine("File Name :\t" + sourceName + ".ost");
+                    reportWriter.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                    reportWriter.Close();
                     totalFolder = 0; totalMail = 0;
 
-                    globalVarRM.currentFile = fileName1 + ".ost";
-                    Directory.CreateDirectory(finalPath + fileName1);
-                    folderPath = finalPath + fileName1 + "\\";
+                    globalVarRM.currentFile = sourceName + ".ost";
+                    Directory.CreateDirectory(finalPath + sourceName);
+                    folderPath = finalPath + sourceName + "\\";
                     // Folder entries that follow use this source and this per-file output
                     // directory until the next file entry.
                     ostStorage?.Dispose();
@@ -1451,15 +1451,15 @@ namespace SelneVio
                                                 // subject, so items with the same subject reuse one
                                                 // temp file. Each file is deleted right after it is
                                                 // written, before the next item is handled.
-                                                string mailSubject1 = StringExtention.clean(mapiMessage.Subject);
-                                                mapiMessage.Save((tempPath + mailSubject1 + ".eml"), Aspose.Email.SaveOptions.DefaultEml);
-                                                mailMessage = Aspose.Email.MailMessage.Load(tempPath + mailSubject1 + ".eml");
+                                                string cleanName = StringExtention.clean(mapiMessage.Subject);
+                                                mapiMessage.Save((tempPath + cleanName + ".eml"), Aspose.Email.SaveOptions.DefaultEml);
+                                                mailMessage = Aspose.Email.MailMessage.Load(tempPath + cleanName + ".eml");
                                                 // The loaded message is appended to the mbox in
                                                 // mboxrd form through the writer that wraps the open
                                                 // file stream.
                                                 writer.WriteMessage(mailMessage);
                                                 mailMessage.Dispose();
-                                                File.Delete(tempPath + mailSubject1 + ".eml");
+                                                File.Delete(tempPath + cleanName + ".eml");
                                             }
                                             catch
                                             {
@@ -1520,15 +1520,15 @@ namespace SelneVio
                                                     mapiMessage = ostStorage.ExtractMessage(messageInfo);
                                                     try
                                                     {
-                                                        string mailSubject1 = StringExtention.clean(mapiMessage.Subject);
-                                                        mapiMessage.Save((tempPath + mailSubject1 + ".eml"), Aspose.Email.SaveOptions.DefaultEml);
+                                                        string cleanName = StringExtention.clean(mapiMessage.Subject);
+                                                        mapiMessage.Save((tempPath + cleanName + ".eml"), Aspose.Email.SaveOptions.DefaultEml);
                                                         // Here a local variable holds the loaded message,
                                                         // which is disposed before its temporary file is
                                                         // removed.
-                                                        Aspose.Email.MailMessage loadedMessage = Aspose.Email.MailMessage.Load(tempPath + mailSubject1 + ".eml");
+                                                        Aspose.Email.MailMessage loadedMessage = Aspose.Email.MailMessage.Load(tempPath + cleanName + ".eml");
                                                         writer.WriteMessage(loadedMessage);
                                                         loadedMessage.Dispose();
-                                                        File.Delete(tempPath + mailSubject1 + ".eml");
+                                                        File.Delete(tempPath + cleanName + ".eml");
                                                     }
                                                     catch
                                                     {
@@ -1610,16 +1610,16 @@ namespace SelneVio
                     // follows finds its mailbox folder by comparing display names with it.
                     fileName = System.IO.Path.GetFileNameWithoutExtension(path);
                     globalVarRM.currentFile = fileName + ".ost";
-                    StreamWriter sw23 = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
+                    StreamWriter reportWriter = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
                     if (new FileInfo(reportFolder + "\\" + Application.ProductName + ".txt").Length != 0)
                     {
-                        sw23.WriteLine("Total Folders :\t" + totalFolder);
-                        sw23.WriteLine("Total Mails :\t" + totalMail);
-                        sw23.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                        reportWriter.WriteLine("Total Folders :\t" + totalFolder);
+                        reportWriter.WriteLine("Total Mails :\t" + totalMail);
+                        reportWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
                     }
-                    sw23.WriteLine("File Name :\t" + fileName + ".ost");
-                    sw23.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
-                    sw23.Close();
+                    reportWriter.WriteLine("File Name :\t" + fileName + ".ost");
+                    reportWriter.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                    reportWriter.Close();
                     totalFolder = 0; totalMail = 0;
                     ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
@@ -1741,8 +1741,8 @@ namespace SelneVio
                                 }
                                 else if (childFolder.ContainerClass == "IPF.Task")
                                 {
-                                    mapitask = (MapiTask)mapiMessage.ToMapiMessageItem();
-                                    globalVarRM.iewClient.CreateTask(newfolderInfo.Uri, mapitask);
+                                    mapiTask = (MapiTask)mapiMessage.ToMapiMessageItem();
+                                    globalVarRM.iewClient.CreateTask(newfolderInfo.Uri, mapiTask);
                                 }
                                 else
                                 {
@@ -1807,7 +1807,7 @@ namespace SelneVio
                                             if (globalVarRM.mailCount >= 30)
                                                 break;
                                         }
-                                        Aspose.Email.Mapi.MapiMessage MailItem = ostStorage.ExtractMessage(messageInfo);
+                                        Aspose.Email.Mapi.MapiMessage mailItem = ostStorage.ExtractMessage(messageInfo);
                                         try
                                         {
                                             // As in the filtered branch, the item kind comes from
@@ -1815,25 +1815,25 @@ namespace SelneVio
                                             // uploaded as mail.
                                             if (childFolder.ContainerClass == "IPF.Contact")
                                             {
-                                                mapiContact = (MapiContact)MailItem.ToMapiMessageItem();
+                                                mapiContact = (MapiContact)mailItem.ToMapiMessageItem();
                                                 newContact = (Aspose.Email.PersonalInfo.Contact)mapiContact;
                                                 globalVarRM.iewClient.CreateContact(newContact);
                                             }
                                             else if (childFolder.ContainerClass == "IPF.Appointment")
                                             {
-                                                mapiCalendar = (MapiCalendar)MailItem.ToMapiMessageItem();
+                                                mapiCalendar = (MapiCalendar)mailItem.ToMapiMessageItem();
                                                 globalVarRM.iewClient.CreateAppointment(mapiCalendar, newfolderInfo.Uri);
                                             }
                                             else if (childFolder.ContainerClass == "IPF.Task")
                                             {
-                                                mapitask = (MapiTask)MailItem.ToMapiMessageItem();
-                                                globalVarRM.iewClient.CreateTask(newfolderInfo.Uri, mapitask);
+                                                mapiTask = (MapiTask)mailItem.ToMapiMessageItem();
+                                                globalVarRM.iewClient.CreateTask(newfolderInfo.Uri, mapiTask);
                                             }
                                             else
                                             {
-                                                globalVarRM.iewClient.AppendMessage(newfolderInfo.Uri, MailItem, true);
+                                                globalVarRM.iewClient.AppendMessage(newfolderInfo.Uri, mailItem, true);
                                             }
-                                            MailItem.Dispose();
+                                            mailItem.Dispose();
                                         }
                                         catch { }
                                         globalVarRM.mailCount++; totalMail++; msgCount++;
@@ -1900,7 +1900,7 @@ namespace SelneVio
             // Lists the children of the folder just handled, so that the segment created or reused
             // above can be found and used as the parent for the next level.
             Aspose.Email.Clients.Exchange.ExchangeFolderInfoCollection folders = globalVarRM.iewClient.ListSubFolders(rootFolder.Uri);
-            foreach (Aspose.Email.Clients.Exchange.ExchangeFolderInfo du in folders)
+            foreach (Aspose.Email.Clients.Exchange.ExchangeFolderInfo mailboxFolder in folders)
             {
                 if (globalVarRM.boolStop)
                     break;
@@ -1910,16 +1910,16 @@ namespace SelneVio
                 }
                 // Matching is by exact display name. If no child has that name, the recursion
                 // stops here and newfolderInfo keeps the value from an earlier folder.
-                if (du.DisplayName == folderStr[folderPos])
+                if (mailboxFolder.DisplayName == folderStr[folderPos])
                 {
                     if (folderPos < (folderStr.Length - 1))
                     {
                         folderPos++;
-                        createSubFolder(msgPath, du, folderPos, ostFolderInfo);
+                        createSubFolder(msgPath, mailboxFolder, folderPos, ostFolderInfo);
                     }
                     else
                     {
-                        newfolderInfo = du;
+                        newfolderInfo = mailboxFolder;
                     }
                 }
             }
@@ -1960,25 +1960,25 @@ namespace SelneVio
                 }
                 if (path.Contains("\\"))
                 {
-                    string fileName1 = System.IO.Path.GetFileNameWithoutExtension(path);
-                    StreamWriter sw23 = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
+                    string sourceName = System.IO.Path.GetFileNameWithoutExtension(path);
+                    StreamWriter reportWriter = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
                     if (new FileInfo(reportFolder + "\\" + Application.ProductName + ".txt").Length != 0)
                     {
-                        sw23.WriteLine("Total Folders :\t" + totalFolder);
-                        sw23.WriteLine("Total Contacts :\t" + totalMail);
-                        sw23.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                        reportWriter.WriteLine("Total Folders :\t" + totalFolder);
+                        reportWriter.WriteLine("Total Contacts :\t" + totalMail);
+                        reportWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
 
                     }
-                    sw23.WriteLine("File Name :\t" + fileName1 + ".ost");
-                    sw23.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
-                    sw23.Close();
+                    reportWriter.WriteLine("File Name :\t" + sourceName + ".ost");
+                    reportWriter.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                    reportWriter.Close();
 
                     totalFolder = 0; totalMail = 0;
-                    globalVarRM.currentFile = fileName1 + ".ost";
-                    Directory.CreateDirectory(finalPath + fileName1);
+                    globalVarRM.currentFile = sourceName + ".ost";
+                    Directory.CreateDirectory(finalPath + sourceName);
                     // folderPath ends with a backslash, and the slash-separated folder path is
                     // appended to it in subsaveIntoVcf.
-                    folderPath = finalPath + fileName1 + "\\"; ;
+                    folderPath = finalPath + sourceName + "\\"; ;
                     ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
 
@@ -2091,21 +2091,21 @@ namespace SelneVio
                                     mapiContact = ostStorage.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiContact;
                                     if (mapiContact == null)
                                         continue;
-                                    string mailSubject1 = StringExtention.clean(mapiContact.NameInfo.DisplayName);
+                                    string cleanName = StringExtention.clean(mapiContact.NameInfo.DisplayName);
                                     try
                                     {
                                         // A contact whose name already exists gets a numbered
                                         // name; for example, a second smith becomes smith(1).vcf.
-                                        if (File.Exists(savePath + msgPath + "\\" + mailSubject1 + ".vcf"))
+                                        if (File.Exists(savePath + msgPath + "\\" + cleanName + ".vcf"))
                                         {
                                             int nnum = 1;
-                                            while (File.Exists(savePath + msgPath + "\\" + mailSubject1 + "(" + nnum + ")" + ".vcf"))
+                                            while (File.Exists(savePath + msgPath + "\\" + cleanName + "(" + nnum + ")" + ".vcf"))
                                                 nnum++;
-                                            mapiContact.Save("" + savePath + msgPath + "\\" + mailSubject1 + "(" + nnum + ")" + ".vcf", Aspose.Email.Mapi.ContactSaveFormat.VCard);
+                                            mapiContact.Save("" + savePath + msgPath + "\\" + cleanName + "(" + nnum + ")" + ".vcf", Aspose.Email.Mapi.ContactSaveFormat.VCard);
                                         }
                                         else
                                         {
-                                            mapiContact.Save("" + savePath + msgPath + "\\" + mailSubject1 + ".vcf", Aspose.Email.Mapi.ContactSaveFormat.VCard);
+                                            mapiContact.Save("" + savePath + msgPath + "\\" + cleanName + ".vcf", Aspose.Email.Mapi.ContactSaveFormat.VCard);
                                         }
 
                                     }
@@ -2178,25 +2178,25 @@ namespace SelneVio
                 }
                 if (path.Contains("\\"))
                 {
-                    string fileName1 = System.IO.Path.GetFileNameWithoutExtension(path);
-                    StreamWriter sw23 = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
+                    string sourceName = System.IO.Path.GetFileNameWithoutExtension(path);
+                    StreamWriter reportWriter = new StreamWriter(File.Open((reportFolder + "\\" + Application.ProductName + ".txt"), FileMode.Append));
                     if (new FileInfo(reportFolder + "\\" + Application.ProductName + ".txt").Length != 0)
                     {
-                        sw23.WriteLine("Total Folders :\t" + totalFolder);
-                        sw23.WriteLine("Total Appointments :\t" + totalMail);
-                        sw23.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                        reportWriter.WriteLine("Total Folders :\t" + totalFolder);
+                        reportWriter.WriteLine("Total Appointments :\t" + totalMail);
+                        reportWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
 
                     }
-                    sw23.WriteLine("File Name :\t" + fileName1 + ".ost");
-                    sw23.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
-                    sw23.Close();
+                    reportWriter.WriteLine("File Name :\t" + sourceName + ".ost");
+                    reportWriter.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                    reportWriter.Close();
 
                     totalFolder = 0; totalMail = 0;
-                    globalVarRM.currentFile = fileName1 + ".ost";
-                    Directory.CreateDirectory(finalPath + fileName1);
+                    globalVarRM.currentFile = sourceName + ".ost";
+                    Directory.CreateDirectory(finalPath + sourceName);
                     // The per-source directory is created above, and folderPath points into it for
                     // the folders of this source.
-                    folderPath = finalPath + fileName1 + "\\";
+                    folderPath = finalPath + sourceName + "\\";
                     ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
 
@@ -2301,21 +2301,21 @@ namespace SelneVio
                                             break;
                                     }
                                     mapiCalendar = (MapiCalendar)ostStorage.ExtractMessage(messageInfo).ToMapiMessageItem();
-                                    string mailSubject1 = StringExtention.clean(mapiCalendar.Subject);
+                                    string cleanName = StringExtention.clean(mapiCalendar.Subject);
                                     try
                                     {
                                         // Duplicate subjects get numbered names, starting at (1),
                                         // so that earlier files are never overwritten.
-                                        if (File.Exists(savePath + msgPath + "\\" + mailSubject1 + ".ics"))
+                                        if (File.Exists(savePath + msgPath + "\\" + cleanName + ".ics"))
                                         {
                                             int nnum = 1;
-                                            while (File.Exists(savePath + msgPath + "\\" + mailSubject1 + "(" + nnum + ")" + ".ics"))
+                                            while (File.Exists(savePath + msgPath + "\\" + cleanName + "(" + nnum + ")" + ".ics"))
                                                 nnum++;
-                                            mapiCalendar.Save("" + savePath + msgPath + "\\" + mailSubject1 + "(" + nnum + ")" + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
+                                            mapiCalendar.Save("" + savePath + msgPath + "\\" + cleanName + "(" + nnum + ")" + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
                                         }
                                         else
                                         {
-                                            mapiCalendar.Save("" + savePath + msgPath + "\\" + mailSubject1 + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
+                                            mapiCalendar.Save("" + savePath + msgPath + "\\" + cleanName + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
                                             // The appointment is disposed only after a save under
                                             // the plain name; items saved under a numbered name
                                             // are not disposed here.
