@@ -257,7 +257,7 @@ namespace SelneVio
                     globalVarRM.splitPst = true;
                     // Builds the size as value, a space, then the unit text, so the designer
                     // defaults give 100 MB.
-                    globalVarRM.spliSize = numSize.Value + " " + cmbSize.Text;
+                    globalVarRM.splitSize = numSize.Value + " " + cmbSize.Text;
                 }
 
                 globalVarRM.separatePst = false;

@@ -251,13 +251,13 @@ namespace SelneVio
                     // The size text is a number followed by " MB" or " GB". For example, "500 MB"
                     // gives 500*1024*1024 = 524288000 bytes. "2 GB" gives 2*1024*1024*1024 =
                     // 2147483648 bytes, which the GB branch computes in 64-bit arithmetic.
-                    if (globalVarRM.spliSize.Contains("MB"))
+                    if (globalVarRM.splitSize.Contains("MB"))
                     {
-                        splitBytes = Convert.ToInt32(globalVarRM.spliSize.Replace(" MB", "")) * 1024 * 1024;
+                        splitBytes = Convert.ToInt32(globalVarRM.splitSize.Replace(" MB", "")) * 1024 * 1024;
                     }
-                    else if (globalVarRM.spliSize.Contains("GB"))
+                    else if (globalVarRM.splitSize.Contains("GB"))
                     {
-                        splitBytes = Convert.ToInt64(globalVarRM.spliSize.Replace(" GB", "")) * 1024 * 1024 * 1024;
+                        splitBytes = Convert.ToInt64(globalVarRM.splitSize.Replace(" GB", "")) * 1024 * 1024 * 1024;
                     }
                     // Only files at least as large as the limit are split. SplitInto writes the
                     // parts into finalPath and the original is then deleted, so only the parts

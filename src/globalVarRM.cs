@@ -16,7 +16,7 @@ namespace SelneVio
         public static string outputFormat = "PST";
         public static string nameformat = "";
         public static bool splitPst = false;
-        public static string spliSize = "";
+        public static string splitSize = "";
         public static bool separatePst = false;
         public static bool dateFilter = false;
         public static DateTime dateFrom, dateTo;

@@ -74,7 +74,7 @@ namespace SelneVio.Tests
             Sample.Write(directory, "alpha.pst", 5, 300000);
             globalVarRM.separatePst = false;
             globalVarRM.splitPst = true;
-            globalVarRM.spliSize = "1 MB";
+            globalVarRM.splitSize = "1 MB";
             string[] parts = export("PST", "/Inbox").Where(f => f.EndsWith(".pst")).ToArray();
             Assert.True(parts.Length >= 2);
             Assert.All(parts, part => Assert.True(new FileInfo(Path.Combine(output, part)).Length <= 1024 * 1024));
