@@ -224,7 +224,7 @@ namespace SelneVio
             // An empty path stops the export here, with nothing written to globalVarRM.
             if (txtbDestPath.Text == "")
             {
-                MessageBox.Show("Please select the Destination Path", Application.ProductName + "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Please select the Destination Path", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
@@ -241,7 +241,7 @@ namespace SelneVio
                         {
                             if (cmbNameFormat.SelectedIndex == 0)
                             {
-                                MessageBox.Show("Please select the Nameing Convension", Application.ProductName + "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                MessageBox.Show("Please select the Nameing Convension", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
                             }
                         }

@@ -192,7 +192,7 @@ namespace SelneVio
                     selectedFolderInfo = folderInfo;
                     if (selectedFolderInfo.ContentCount == 0)
                     {
-                        msgNotFound = true; ;
+                        msgNotFound = true;
                     }
                 }
 

@@ -408,10 +408,7 @@ namespace SelneVio
 
                 webBrowser1.ScriptErrorsSuppressed = true;
 
-                string strBody = "";
-                strBody = mapiMessage.BodyHtml;
-
-                webBrowser1.DocumentText = htmlSanitizer.SanitizeDocument(strBody);
+                webBrowser1.DocumentText = htmlSanitizer.SanitizeDocument(mapiMessage.BodyHtml);
 
                 attchName = "";
 
@@ -472,10 +469,7 @@ namespace SelneVio
                             {
                                 webBrowser1.ScriptErrorsSuppressed = true;
 
-                                string strBody = "";
-                                strBody = mapiMessage.BodyHtml;
-
-                                webBrowser1.DocumentText = htmlSanitizer.SanitizeDocument(strBody);
+                                webBrowser1.DocumentText = htmlSanitizer.SanitizeDocument(mapiMessage.BodyHtml);
 
                                 attchName = "";
 
@@ -586,10 +580,7 @@ namespace SelneVio
 
                 webBrowser2.ScriptErrorsSuppressed = true;
 
-                string strBody = "";
-                strBody = mapiContact.BodyHtml;
-
-                webBrowser2.DocumentText = htmlSanitizer.SanitizeDocument(strBody);
+                webBrowser2.DocumentText = htmlSanitizer.SanitizeDocument(mapiContact.BodyHtml);
 
                 Application.DoEvents();
             }
@@ -645,10 +636,7 @@ namespace SelneVio
                 lblAttach.Text = attchName;
                 webBrowser2.ScriptErrorsSuppressed = true;
 
-                string strBody = "";
-                strBody = mapiCalendar.BodyHtml;
-
-                webBrowser2.DocumentText = htmlSanitizer.SanitizeDocument(strBody);
+                webBrowser2.DocumentText = htmlSanitizer.SanitizeDocument(mapiCalendar.BodyHtml);
 
                 Application.DoEvents();
             }

@@ -20,7 +20,7 @@ namespace SelneVio
         {
             if (txtbUser.Text == "" || txtbPassword.Text == "")
             {
-                MessageBox.Show("Please enter the User Name and Password", Application.ProductName + "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Please enter the User Name and Password", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -30,7 +30,7 @@ namespace SelneVio
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Login failed: " + ex.Message, Application.ProductName + "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Login failed: " + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 

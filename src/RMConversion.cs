@@ -465,10 +465,10 @@ namespace SelneVio
                             totalMessages = childFolder.ContentCount;
                             globalVarRM.totalMail = totalMessages;
                             messagesPerPage = 2000;
-                            // The cast truncates, so an exact multiple such as 4000 gives 2 pages
+                            // The division truncates, so an exact multiple such as 4000 gives 2 pages
                             // and the check below adds none. An empty folder gives 0 pages and no
                             // content is requested.
-                            totalPages = (int)(((double)totalMessages) / (double)messagesPerPage);
+                            totalPages = totalMessages / messagesPerPage;
 
                             if (totalMessages > (totalPages * messagesPerPage))
                             {
@@ -541,9 +541,7 @@ namespace SelneVio
                             try
                             {
                                 // if so, then do the same for the subfolder
-                                Aspose.Email.Storage.Pst.FolderInfoCollection subFolders1;
-                                subFolders1 = childFolder.GetSubFolders();
-                                subsaveIntoOutlook(subFolders1, msgPath, inboxFolder, ostStorage,pstStorage,savePath,pstFileName, rootFolder);
+                                subsaveIntoOutlook(childFolder.GetSubFolders(), msgPath, inboxFolder, ostStorage,pstStorage,savePath,pstFileName, rootFolder);
                             }
                             catch
                             {
@@ -715,11 +713,10 @@ namespace SelneVio
                                     // value printed as dd/MM/yyyy HH:mm:ss gives dd/MM/yyyy.
                                     mailDate = mapiMessage.DeliveryTime.ToString().Substring(0, mapiMessage.DeliveryTime.ToString().IndexOf(" "));
                                     mailFrom = mapiMessage.SenderName;
-                                    mailSubject = mapiMessage.Subject;
                                     // The subject is reduced to safe ASCII characters and
                                     // lowercased before createFileName combines it with the date
                                     // and sender.
-                                    mailSubject = StringExtention.clean(mailSubject);
+                                    mailSubject = StringExtention.clean(mapiMessage.Subject);
                                     fileName = createFileName(mailDate, mailSubject, mailFrom);
                                     try
                                     {
@@ -762,7 +759,7 @@ namespace SelneVio
                                 totalMessages = childFolder.ContentCount;
                                 globalVarRM.totalMail = totalMessages;
                                 messagesPerPage = 2000;
-                                totalPages = (int)(((double)totalMessages) / (double)messagesPerPage);
+                                totalPages = totalMessages / messagesPerPage;
 
                                 if (totalMessages > (totalPages * messagesPerPage))
                                 {
@@ -804,8 +801,7 @@ namespace SelneVio
                                             mapiMessage = ostStorage.ExtractMessage(messageInfo);
                                             mailDate = mapiMessage.DeliveryTime.ToString().Substring(0, mapiMessage.DeliveryTime.ToString().IndexOf(" "));
                                             mailFrom = mapiMessage.SenderName;
-                                            mailSubject = mapiMessage.Subject;
-                                            mailSubject = StringExtention.clean(mailSubject);
+                                            mailSubject = StringExtention.clean(mapiMessage.Subject);
                                             fileName = createFileName(mailDate, mailSubject, mailFrom);
                                             try
                                             {
@@ -853,9 +849,7 @@ namespace SelneVio
                             try
                             {
                                 // if so, then do the same for the subfolder
-                                Aspose.Email.Storage.Pst.FolderInfoCollection subFolders1;
-                                subFolders1 = childFolder.GetSubFolders();
-                                subsaveIntoEml(subFolders1, msgPath, savePath,ostStorage);
+                                subsaveIntoEml(childFolder.GetSubFolders(), msgPath, savePath,ostStorage);
                                 
                             }
                             catch
@@ -1067,7 +1061,7 @@ namespace SelneVio
                     // drops every other character, including non-ASCII letters. For example, "Re:
                     // Q3 Report!" becomes "re q3 report", while a subject made only of non-ASCII
                     // letters becomes an empty string.
-                    if ((((c >= '0') && (c <= '9')) || ((c >= 'A') && (c <= 'Z'))) || ((((c >= 'a') && (c <= 'z')) || (c == '.')) || ((c == '_') || (c == ' '))) || (c == '-'))
+                    if ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '-')
                     {
                         builder.Append(c);
                     }
@@ -1132,8 +1126,7 @@ namespace SelneVio
                                     mapiMessage = ostStorage.ExtractMessage(messageInfo);
                                     mailDate = mapiMessage.DeliveryTime.ToString().Substring(0, mapiMessage.DeliveryTime.ToString().IndexOf(" "));
                                     mailFrom = mapiMessage.SenderName;
-                                    mailSubject = mapiMessage.Subject;
-                                    mailSubject = StringExtention.clean(mailSubject);
+                                    mailSubject = StringExtention.clean(mapiMessage.Subject);
                                     fileName = createFileName(mailDate, mailSubject, mailFrom);
                                     try
                                     {
@@ -1175,7 +1168,7 @@ namespace SelneVio
                                 // Page count as elsewhere: for example, 2000 items give exactly 1
                                 // page of 2000, and 2001 items give 2 pages, the second asking for
                                 // 1 item.
-                                totalPages = (int)(((double)totalMessages) / (double)messagesPerPage);
+                                totalPages = totalMessages / messagesPerPage;
 
                                 if (totalMessages > (totalPages * messagesPerPage))
                                 {
@@ -1218,8 +1211,7 @@ namespace SelneVio
                                             mapiMessage = ostStorage.ExtractMessage(messageInfo);
                                             mailDate = mapiMessage.DeliveryTime.ToString().Substring(0, mapiMessage.DeliveryTime.ToString().IndexOf(" "));
                                             mailFrom = mapiMessage.SenderName;
-                                            mailSubject = mapiMessage.Subject;
-                                            mailSubject = StringExtention.clean(mailSubject);
+                                            mailSubject = StringExtention.clean(mapiMessage.Subject);
                                             fileName = createFileName(mailDate, mailSubject, mailFrom);
                                             try
                                             {
@@ -1263,9 +1255,7 @@ namespace SelneVio
                             try
                             {
                                 // if so, then do the same for the subfolder
-                                Aspose.Email.Storage.Pst.FolderInfoCollection subFolders1;
-                                subFolders1 = childFolder.GetSubFolders();
-                                subsaveIntoMsg(subFolders1, msgPath, savePath, ostStorage);
+                                subsaveIntoMsg(childFolder.GetSubFolders(), msgPath, savePath, ostStorage);
                             }
                             catch
                             {
@@ -1481,7 +1471,7 @@ namespace SelneVio
                                             // Pages are 2000 entries as in the other exports. The
                                             // last page takes totalMessages minus msgCount, for
                                             // example 2500 - 2000 = 500.
-                                            totalPages = (int)(((double)totalMessages) / (double)messagesPerPage);
+                                            totalPages = totalMessages / messagesPerPage;
 
                                             if (totalMessages > (totalPages * messagesPerPage))
                                             {
@@ -1564,9 +1554,7 @@ namespace SelneVio
                             try
                             {
                                 // if so, then do the same for the subfolder
-                                Aspose.Email.Storage.Pst.FolderInfoCollection subFolders1;
-                                subFolders1 = childFolder.GetSubFolders();
-                                subsaveIntoMbox(subFolders1, msgPath, savePath, ostStorage, tempPath);
+                                subsaveIntoMbox(childFolder.GetSubFolders(), msgPath, savePath, ostStorage, tempPath);
                             }
                             catch
                             {
@@ -1696,9 +1684,8 @@ namespace SelneVio
                 {
                     // createSubFolder starts at segment 0 of the path. Contact folders are not
                     // recreated, because contacts are created without a target folder.
-                    int i = 0;
                     if(childFolder.ContainerClass != "IPF.Contact")
-                        createSubFolder(msgPath, rootFolder,i, childFolder);
+                        createSubFolder(msgPath, rootFolder, 0, childFolder);
                     globalVarRM.mailCount = 0;
                     globalVarRM.currentFolder = childFolder.DisplayName;
                     if (globalVarRM.dateFilter)
@@ -1768,7 +1755,7 @@ namespace SelneVio
                             messagesPerPage = 2000;
                             // Page arithmetic matches the file exports: 2000 entries per page,
                             // with the last page sized to what remains after msgCount items.
-                            totalPages = (int)(((double)totalMessages) / (double)messagesPerPage);
+                            totalPages = totalMessages / messagesPerPage;
 
                             if (totalMessages > (totalPages * messagesPerPage))
                             {
@@ -1857,9 +1844,7 @@ namespace SelneVio
                             try
                             {
                                 // if so, then do the same for the subfolder
-                                Aspose.Email.Storage.Pst.FolderInfoCollection subFolders1;
-                                subFolders1 = childFolder.GetSubFolders();
-                                subOfficeRestore(subFolders1, msgPath, rootFolder, ostStorage);
+                                subOfficeRestore(childFolder.GetSubFolders(), msgPath, rootFolder, ostStorage);
                             }
                             catch
                             {
@@ -1978,7 +1963,7 @@ namespace SelneVio
                     Directory.CreateDirectory(finalPath + sourceName);
                     // folderPath ends with a backslash, and the slash-separated folder path is
                     // appended to it in subsaveIntoVcf.
-                    folderPath = finalPath + sourceName + "\\"; ;
+                    folderPath = finalPath + sourceName + "\\";
                     ostStorage?.Dispose();
                     ostStorage = PersonalStorage.FromFile(path);
 
@@ -2046,7 +2031,7 @@ namespace SelneVio
                             totalMessages = childFolder.ContentCount;
                             globalVarRM.totalMail = totalMessages;
                             messagesPerPage = 2000;
-                            totalPages = (int)(((double)totalMessages) / (double)messagesPerPage);
+                            totalPages = totalMessages / messagesPerPage;
 
                             if (totalMessages > (totalPages * messagesPerPage))
                             {
@@ -2101,11 +2086,11 @@ namespace SelneVio
                                             int nnum = 1;
                                             while (File.Exists(savePath + msgPath + "\\" + cleanName + "(" + nnum + ")" + ".vcf"))
                                                 nnum++;
-                                            mapiContact.Save("" + savePath + msgPath + "\\" + cleanName + "(" + nnum + ")" + ".vcf", Aspose.Email.Mapi.ContactSaveFormat.VCard);
+                                            mapiContact.Save(savePath + msgPath + "\\" + cleanName + "(" + nnum + ")" + ".vcf", Aspose.Email.Mapi.ContactSaveFormat.VCard);
                                         }
                                         else
                                         {
-                                            mapiContact.Save("" + savePath + msgPath + "\\" + cleanName + ".vcf", Aspose.Email.Mapi.ContactSaveFormat.VCard);
+                                            mapiContact.Save(savePath + msgPath + "\\" + cleanName + ".vcf", Aspose.Email.Mapi.ContactSaveFormat.VCard);
                                         }
 
                                     }
@@ -2133,9 +2118,7 @@ namespace SelneVio
                             try
                             {
                                 // if so, then do the same for the subfolder
-                                Aspose.Email.Storage.Pst.FolderInfoCollection subFolders1;
-                                subFolders1 = childFolder.GetSubFolders();
-                                subsaveIntoVcf(subFolders1, msgPath, savePath, ostStorage);
+                                subsaveIntoVcf(childFolder.GetSubFolders(), msgPath, savePath, ostStorage);
                             }
                             catch
                             {
@@ -2262,7 +2245,7 @@ namespace SelneVio
                             totalMessages = childFolder.ContentCount;
                             globalVarRM.totalMail = totalMessages;
                             messagesPerPage = 2000;
-                            totalPages = (int)(((double)totalMessages) / (double)messagesPerPage);
+                            totalPages = totalMessages / messagesPerPage;
 
                             if (totalMessages > (totalPages * messagesPerPage))
                             {
@@ -2311,11 +2294,11 @@ namespace SelneVio
                                             int nnum = 1;
                                             while (File.Exists(savePath + msgPath + "\\" + cleanName + "(" + nnum + ")" + ".ics"))
                                                 nnum++;
-                                            mapiCalendar.Save("" + savePath + msgPath + "\\" + cleanName + "(" + nnum + ")" + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
+                                            mapiCalendar.Save(savePath + msgPath + "\\" + cleanName + "(" + nnum + ")" + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
                                         }
                                         else
                                         {
-                                            mapiCalendar.Save("" + savePath + msgPath + "\\" + cleanName + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
+                                            mapiCalendar.Save(savePath + msgPath + "\\" + cleanName + ".ics", Aspose.Email.Calendar.AppointmentSaveFormat.Ics);
                                             // The appointment is disposed only after a save under
                                             // the plain name; items saved under a numbered name
                                             // are not disposed here.
@@ -2348,9 +2331,7 @@ namespace SelneVio
                             try
                             {
                                 // if so, then do the same for the subfolder
-                                Aspose.Email.Storage.Pst.FolderInfoCollection subFolders1;
-                                subFolders1 = childFolder.GetSubFolders();
-                                subsaveIntovCal(subFolders1, msgPath, savePath, ostStorage);
+                                subsaveIntovCal(childFolder.GetSubFolders(), msgPath, savePath, ostStorage);
                             }
                             catch
                             {
