@@ -290,10 +290,10 @@ namespace SelneVio
         /// copies its items into a matching folder chain in the target PST. A child whose full
         /// path, with backslashes turned into slashes, equals msgPath is copied. A child whose path
         /// occurs inside msgPath is descended into, so only the branch leading to the target is
-        /// visited. inboxFolder is where the chain starts; savePath, pstFileName and rootFolder are
+        /// visited. targetFolder is where the chain starts; savePath, pstFileName and rootFolder are
         /// passed down unchanged.
         /// </summary>
-        public static void subsaveIntoOutlook(FolderInfoCollection folderInfoCollection, String msgPath, FolderInfo inboxFolder, 
+        public static void subsaveIntoOutlook(FolderInfoCollection folderInfoCollection, String msgPath, FolderInfo targetFolder, 
             PersonalStorage ostStorage,PersonalStorage pstStorage, string savePath, string pstFileName, string rootFolder)
         {
             foreach (FolderInfo childFolder in folderInfoCollection)
@@ -329,26 +329,26 @@ namespace SelneVio
 
                             if (segment == segments[0])
                             {
-                                inboxFolder = pstStorage.RootFolder.GetSubFolder(segment);
-                                if (inboxFolder == null)
+                                targetFolder = pstStorage.RootFolder.GetSubFolder(segment);
+                                if (targetFolder == null)
                                 {
                                     // The container class comes from a substring of the name.
                                     // Contact gives IPF.Contact, Calendar gives IPF.Appointment,
                                     // Task gives IPF.Task, Notes gives IPF.Notes, and any other
                                     // name gives a plain folder. A Journal segment creates nothing
-                                    // and leaves inboxFolder where it was.
+                                    // and leaves targetFolder where it was.
                                     if (segment.Contains("Contact"))
-                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Contact");
+                                        targetFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Contact");
                                     else if (segment.Contains("Calendar"))
-                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Appointment");
+                                        targetFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Appointment");
                                     else if (segment.Contains("Task"))
-                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Task");
+                                        targetFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Task");
                                     else if (segment.Contains("Notes"))
-                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Notes");
+                                        targetFolder = pstStorage.RootFolder.AddSubFolder(segment, "IPF.Notes");
                                     else if (segment.Contains("Journal"))
                                     { }
                                     else
-                                        inboxFolder = pstStorage.RootFolder.AddSubFolder(segment);
+                                        targetFolder = pstStorage.RootFolder.AddSubFolder(segment);
 
                                 }
                             }
@@ -357,25 +357,25 @@ namespace SelneVio
                                 // Existing folders are reused and descended into. Paths that share
                                 // a prefix, or the same path given twice, therefore fill the same
                                 // target folders.
-                                fInfo = inboxFolder.GetSubFolder(segment);
+                                fInfo = targetFolder.GetSubFolder(segment);
                                 if (fInfo == null)
                                 {
                                     if (segment.Contains("Contact"))
-                                        inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Contact");
+                                        targetFolder = targetFolder.AddSubFolder(segment, "IPF.Contact");
                                     else if (segment.Contains("Calendar"))
-                                        inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Appointment");
+                                        targetFolder = targetFolder.AddSubFolder(segment, "IPF.Appointment");
                                     else if (segment.Contains("Task"))
-                                        inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Task");
+                                        targetFolder = targetFolder.AddSubFolder(segment, "IPF.Task");
                                     else if (segment.Contains("Notes"))
-                                        inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Notes");
+                                        targetFolder = targetFolder.AddSubFolder(segment, "IPF.Notes");
                                     else if (segment.Contains("Journal"))
                                     { }
                                     else
-                                        inboxFolder = inboxFolder.AddSubFolder(segment);
+                                        targetFolder = targetFolder.AddSubFolder(segment);
                                 }
                                 else
                                 {
-                                    inboxFolder = fInfo;
+                                    targetFolder = fInfo;
                                 }  
                             }
                         }
@@ -388,24 +388,24 @@ namespace SelneVio
                         // segment.
                         foreach (string segment in segments)
                         {
-                            fInfo = inboxFolder.GetSubFolder(segment);
+                            fInfo = targetFolder.GetSubFolder(segment);
                             if (fInfo == null)
                             {
                                 if (segment.Contains("Contact"))
-                                    inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Contact");
+                                    targetFolder = targetFolder.AddSubFolder(segment, "IPF.Contact");
                                 else if (segment.Contains("Calendar"))
-                                    inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Appointment");
+                                    targetFolder = targetFolder.AddSubFolder(segment, "IPF.Appointment");
                                 else if (segment.Contains("Task"))
-                                    inboxFolder = inboxFolder.AddSubFolder(segment, "IPF.Task");
+                                    targetFolder = targetFolder.AddSubFolder(segment, "IPF.Task");
                                 else if (segment.Contains("Notes"))
                                 { }
                                 else if (segment.Contains("Journal"))
                                 { }
                                 else
-                                    inboxFolder = inboxFolder.AddSubFolder(segment);
+                                    targetFolder = targetFolder.AddSubFolder(segment);
                             }
                             else
-                                inboxFolder = fInfo;
+                                targetFolder = fInfo;
                         }
                     }
                     // With the date filter, the folder is queried by sent date between the two
@@ -446,7 +446,7 @@ namespace SelneVio
                                 mapiMessage = ostStorage.ExtractMessage(messageInfo);
                                 try
                                 {
-                                    inboxFolder.AddMessage(mapiMessage);
+                                    targetFolder.AddMessage(mapiMessage);
                                     totalMail++;
                                 }
                                 catch { }
@@ -513,7 +513,7 @@ namespace SelneVio
                                     mapiMessage = ostStorage.ExtractMessage(messageInfo);
                                     try
                                     {
-                                        inboxFolder.AddMessage(mapiMessage);
+                                        targetFolder.AddMessage(mapiMessage);
                                         totalMail++;
                                     }
                                     catch { }
@@ -541,7 +541,7 @@ namespace SelneVio
                             try
                             {
                                 // if so, then do the same for the subfolder
-                                subsaveIntoOutlook(childFolder.GetSubFolders(), msgPath, inboxFolder, ostStorage,pstStorage,savePath,pstFileName, rootFolder);
+                                subsaveIntoOutlook(childFolder.GetSubFolders(), msgPath, targetFolder, ostStorage,pstStorage,savePath,pstFileName, rootFolder);
                             }
                             catch
                             {
